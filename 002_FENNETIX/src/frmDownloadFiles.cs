@@ -324,7 +324,7 @@ namespace FENNETIX
                                         // The whole text is encrypted as one string, so the file
                                         // holds a single Base64 block rather than readable lines.
                                         // The report opens only after the write succeeds.
-                                        var encriptkey = ClsSecurity.Encrypt(line.ToString());                                      
+                                        var encriptkey = Encrypt(line.ToString());                                      
                                         stream.Write(encriptkey);
 
                                         LoadReport(Cname, CUMMITEID);

@@ -643,7 +643,7 @@ namespace FENNETIX
                         string joinall3 = string.Join("", strRow);
 
                         string nameheadsubs;
-                        nameheadsubs = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen), Convert.ToInt32(namestrlen) - 1)[0].ToString();
+                        nameheadsubs = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].ToString();
                         strTemp[0] = nameheadsubs.Trim();
 
                         string accheadsubs;
@@ -1618,7 +1618,7 @@ namespace FENNETIX
                         {
                             try
                             {
-                                for (int j = (strtrow); j < dtTemp.Rows.Count; j++)
+                                for (int j = (strtrow); j <= dtTemp.Rows.Count; j++)
                                 {
                                     string fnameid = dtTemp.Rows[j - 1][Convert.ToInt32(empidcol) - 1].ToString();
                                     if(string.IsNullOrEmpty(fnameid)) { break; }
