@@ -38,7 +38,7 @@ namespace Tests
         }
 
         [Fact]
-        public void KeepsATemplatesTransactionsAddedByHandImportedAndDeleted()
+        public void KeepsATemplatesTransactionsAddedByHandImportedEditedAndDeleted()
         {
             Seed();
             AuthorizedTemplate(1, "Payroll", "template");
@@ -66,6 +66,14 @@ namespace Tests
             Assert.Equal(new[] { "R1 Kamal 100200300400 7010 002 Mahe 250.5", "R2 Nimal 500600700800 7278 1 Victoria 1000" },
                 Rows("SELECT RefNo, PayeeName, AccNo, BCode, BRCode, BR_Name, Amount FROM TemplateData ORDER BY RefNo").Rows
                     .Cast<System.Data.DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            // Edit: a row picked from the grid fills the fields, and Update then Save keep the change.
+            ClickCell(form, "dgvBBCodes", "RefNo", 1);
+            Assert.Equal("Update", Get<Button>(form, "btnAdd").Text);
+            Get<TextBox>(form, "txtAmount").Text = "1200";
+            Click(form, "btnAdd");
+            Click(form, "btnSave");
+            Assert.Equal("1200", Common.SelectSingleString("SELECT Amount FROM TemplateData WHERE RefNo = 'R2'"));
 
             Answer("[10257]", "Yes");
             ClickCell(form, "dgvBBCodes", "Delete", 0);

@@ -279,7 +279,7 @@ namespace System.Data.OleDb
         {
             OleDbCommand insert = Builder.GetInsertCommand(true);
             List<DataRow> added = dataTable.Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added).ToList();
-            WithOpenConnection(() =>
+            return WithOpenConnection(() =>
             {
                 foreach (DataRow row in added)
                 {
@@ -293,7 +293,6 @@ namespace System.Data.OleDb
                 }
                 return added.Count;
             });
-            return added.Count;
         }
 
         /// <summary>
@@ -330,6 +329,7 @@ namespace System.Data.OleDb
         private static readonly Regex TableName = new Regex(@"FROM\s+\[?(\w+)\]?", RegexOptions.IgnoreCase);
         private readonly OleDbDataAdapter adapter;
         internal List<string> InsertColumns;
+        private OleDbCommand insertCommand;
 
         public OleDbCommandBuilder(OleDbDataAdapter adapter)
         {
@@ -346,6 +346,10 @@ namespace System.Data.OleDb
         /// </summary>
         public OleDbCommand GetInsertCommand(bool useColumnsForParameterNames)
         {
+            if (insertCommand != null)
+            {
+                return insertCommand;
+            }
             OleDbCommand select = adapter.SelectCommand;
             DataTable schema = null;
             adapter.WithOpenConnection(() =>
@@ -364,7 +368,7 @@ namespace System.Data.OleDb
                 .Where(r => !(r["IsAutoIncrement"] is bool && (bool)r["IsAutoIncrement"]))
                 .Select(r => r["ColumnName"].ToString()).ToList();
             string table = TableName.Match(select.CommandText).Groups[1].Value;
-            return new OleDbCommand("INSERT INTO " + QuotePrefix + table + QuoteSuffix + " ("
+            return insertCommand = new OleDbCommand("INSERT INTO " + QuotePrefix + table + QuoteSuffix + " ("
                 + string.Join(", ", InsertColumns.Select(c => QuotePrefix + c + QuoteSuffix)) + ") VALUES ("
                 + string.Join(", ", InsertColumns.Select(c => "?")) + ")", select.Connection);
         }
