@@ -32,7 +32,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RefusesAFileWhoseFirstCodeIsNotFourCharacters()
+        public void RefusesAFileWhoseFirstCodeIsNotFourCharactersOrWithALineWithoutItsFields()
         {
             File.WriteAllLines("codes.txt", new[] { "72|-|Sey Bank", "72|001|Victoria" });
             Form form = Open(new frmDownloadBBCodes());
@@ -41,6 +41,16 @@ namespace Tests
 
             Assert.True(WasShown("[10092]"));
             Assert.Equal(0, Rows("SELECT * FROM Banks").Rows.Count + Rows("SELECT * FROM Branches").Rows.Count);
+
+            // A line without its three fields refuses the file and keeps the codes in place.
+            Seed();
+            File.WriteAllLines("codes.txt", new[] { "7278|-|Sey Bank", "7278 001 Victoria" });
+            Answer("[10089]", "Yes");
+            Get<TextBox>(form, "txtfilepath").Text = Path.GetFullPath("codes.txt");
+            Click(form, "btnDownloadBBList");
+            Assert.Equal(2, Shown.Count(s => s.Contains("[10092]")));
+            Assert.False(WasShown("[10090]"));
+            Assert.Equal(4, Rows("SELECT * FROM Banks").Rows.Count + Rows("SELECT * FROM Branches").Rows.Count);
         }
 
         [Fact]

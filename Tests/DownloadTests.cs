@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
-using System.Text;
 using System.Windows.Forms;
 using FENNETIX;
 using Xunit;
@@ -32,29 +30,16 @@ namespace Tests
             return form;
         }
 
-        /// <summary>
-        /// Reads the file back by the key derivation that frmDownloadFiles.Encrypt uses.
-        /// </summary>
-        private static string[] Decrypt(string file, string key)
-        {
-            using (Aes aes = Aes.Create())
-            {
-                Rfc2898DeriveBytes derived = new Rfc2898DeriveBytes(key, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 });
-                aes.Key = derived.GetBytes(32);
-                aes.IV = derived.GetBytes(16);
-                byte[] data = Convert.FromBase64String(File.ReadAllText(file));
-                return Encoding.Unicode.GetString(aes.CreateDecryptor().TransformFinalBlock(data, 0, data.Length)).Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-            }
-        }
-
         [Fact]
         public void WritesTheEncryptedBankFileAndOpensTheReport()
         {
+            // The prompt offers a key; the one typed over it encrypts the file.
+            Type("FENNETIX", "Branch key");
             Download(1);
 
             string key = Shown.Single(s => s.StartsWith("FENNETIX: ")).Substring("FENNETIX: ".Length);
             Assert.Matches(@"^YOUR_ENCRYPTION_PASSWORD\d{1,3}$", key);
-            string[] lines = Decrypt(Directory.GetFiles(Dir, "PAY*.txt").Single(), key);
+            string[] lines = frmDownloadFiles.Decrypt(File.ReadAllText(Directory.GetFiles(Dir, "PAY*.txt").Single()), "Branch key").Split(new[] { Environment.NewLine }, StringSplitOptions.None);
             string blanks = new string(' ', 72);
             Assert.Equal(new[]
             {

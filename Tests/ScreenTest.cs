@@ -25,6 +25,7 @@ namespace Tests
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "fennetix-" + Guid.NewGuid().ToString("N"));
         protected readonly List<string> Shown = new List<string>();
         private readonly Dictionary<string, string> answers = new Dictionary<string, string>();
+        private readonly Dictionary<string, string> typed = new Dictionary<string, string>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
         protected ScreenTest()
@@ -54,6 +55,14 @@ namespace Tests
         protected void Answer(string caption, string button)
         {
             answers[caption] = button;
+        }
+
+        /// <summary>
+        /// The prompt (InputBox) whose caption is this text gets this text typed into its box.
+        /// </summary>
+        protected void Type(string caption, string text)
+        {
+            typed[caption] = text;
         }
 
         protected bool WasShown(string caption)
@@ -178,6 +187,11 @@ namespace Tests
                 List<Control> controls = All(dialog).ToList();
                 string said = message != null ? (string)message.GetValue(dialog) : string.Join(" ", controls.OfType<TextBox>().Select(t => t.Text));
                 Shown.Add(dialog.Text + ": " + said);
+                string text;
+                if (typed.TryGetValue(dialog.Text, out text))
+                {
+                    controls.OfType<TextBox>().First().Text = text;
+                }
 
                 string wanted = answers.Where(a => dialog.Text.Contains(a.Key)).Select(a => a.Value).FirstOrDefault();
                 Button button = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == (wanted ?? "OK"))

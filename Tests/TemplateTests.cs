@@ -75,6 +75,15 @@ namespace Tests
             Click(form, "btnSave");
             Assert.Equal("1200", Common.SelectSingleString("SELECT Amount FROM TemplateData WHERE RefNo = 'R2'"));
 
+            // A new transaction may not take the reference number of the row just edited.
+            Get<TextBox>(form, "txtRefNo").Text = "R2";
+            Get<TextBox>(form, "txtPayee").Text = "Saman";
+            Get<TextBox>(form, "txtACNo").Text = "300300300300";
+            Get<ComboBox>(form, "cboxBank").Text = "Other Bank";
+            Click(form, "btnAdd");
+            Assert.True(WasShown("[10255]"));
+            Assert.Equal(2, Get<DataGridView>(form, "dgvBBCodes").Rows.Count);
+
             Answer("[10257]", "Yes");
             ClickCell(form, "dgvBBCodes", "Delete", 0);
             Assert.Equal("R2", Common.SelectSingleString("SELECT group_concat(RefNo) FROM TemplateData"));

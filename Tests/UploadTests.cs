@@ -61,10 +61,21 @@ namespace Tests
         [Fact]
         public void ABulkTemplateFromAFixedWidthTextFile()
         {
-            Upload("Payroll - Bulk", "KAMAL SILV10020030040072780011000.00   \nNIMAL PERE5006007008007010002500.50    ", null);
+            // The second line ends at its last character, short of the amount's end position.
+            Upload("Payroll - Bulk", "KAMAL SILV10020030040072780011000.00   \nNIMAL PERE5006007008007010002500.50", null);
 
             Assert.True(WasShown("[10352]: Uploded Successfully."));
             Assert.Equal(new[] { "KAMAL SILV|100200300400|7278|001|1000|Salaries|June pay", "NIMAL PERE|500600700800|7010|002|500.5|Salaries|June pay" }, Table(Payments));
+            Assert.Equal(new[] { "1", "2" }, Table("SELECT ID FROM UploadFile ORDER BY ID1"));
+        }
+
+        [Fact]
+        public void ABulkTemplateWithNoParticularsPositionsTakesTheRemarks()
+        {
+            Sql("UPDATE Parameters SET CharLeng_Paticulars_From_Text = NULL, CharLeng_Paticulars_To_Text = NULL");
+            Upload("Payroll - Bulk", "KAMAL SILV10020030040072780011000.00   ", null);
+
+            Assert.Equal(new[] { "KAMAL SILV|100200300400|7278|001|1000|Salaries|June pay" }, Table(Payments));
         }
 
         [Fact]

@@ -44,6 +44,11 @@ namespace System.Data.OleDb
             object extended;
             if (properties.TryGetValue("Extended Properties", out extended) && extended.ToString().StartsWith("Excel", StringComparison.OrdinalIgnoreCase))
             {
+                // As with the real providers, "Excel 8.0" reads only the binary (.xls) format.
+                if (extended.ToString().StartsWith("Excel 8.0", StringComparison.OrdinalIgnoreCase) && Path.GetExtension(file).Equals(".xlsx", StringComparison.OrdinalIgnoreCase))
+                {
+                    throw new InvalidOperationException("External table is not in the expected format.");
+                }
                 Workbook = ReadWorkbook(file);
             }
             else

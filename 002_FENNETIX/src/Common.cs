@@ -47,12 +47,12 @@ namespace FENNETIX
             return table;
         }
 
-        public static void ExecuteStatement(string sql)
+        public static void ExecuteStatement(string sql, params object[] values)
         {
             using (OleDbConnection conn = new OleDbConnection(Settings.Default.Conn))
             {
                 conn.Open();
-                CreateCommand(conn, sql).ExecuteNonQuery();
+                CreateCommand(conn, sql, values).ExecuteNonQuery();
             }
         }
 

@@ -252,8 +252,10 @@ namespace FENNETIX
 				permid = Common.SelectSingleInteger("SELECT [PermsnID] FROM [Permissions] WHERE [PermsnName] ='" + (permsnname ?? string.Empty).Replace("'", "''") + "'");
 
 				// Add permission to the database to the User level
-				AddPermtoUL(permid, ULid);
-				result = 1;
+				result = AddPermtoUL(permid, ULid);
+				if (result == 0) {
+					MessageBox.Show("Please contact system administrator.", "FENNETIX [10055]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
 			} catch (Exception ex) {
 				MessageBox.Show("Please contact system administrator.", "FENNETIX [10055]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -415,8 +417,10 @@ namespace FENNETIX
 					ULid = 1;
 				}
 				// Remove permission from the User level in the database
-				RemovePermfromUL(permid, ULid);
-				result = 1;
+				result = RemovePermfromUL(permid, ULid);
+				if (result == 0) {
+					MessageBox.Show("Please contact system administrator.", "FENNETIX [10061]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				}
 			} catch (Exception ex) {
 				MessageBox.Show("Please contact system administrator.", "FENNETIX [10061]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}

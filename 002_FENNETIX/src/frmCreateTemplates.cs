@@ -127,9 +127,9 @@ namespace FENNETIX
                 Data.Columns.Add(new DataColumn("TemplateStatus", typeof(string)));
                 Data = Common.SelectMultipleString("SELECT * FROM Templates ORDER BY TemplID");
 
+                dgvTemplates.Rows.Clear();
                 if (Data.Rows.Count > 0)
                 {
-                    dgvTemplates.Rows.Clear();
                     for (int i = 0; i < Data.Rows.Count; i++)
                     {
                         #region Template Status
@@ -229,7 +229,7 @@ namespace FENNETIX
 
                 if (Data.Rows.Count == 0)
                 {
-                    Common.ExecuteStatement("INSERT INTO Templates (TemplID, TemplName, Remarks, TemplateType, TemplateStatus) VALUES ('" + txtTemplID.Text.ToString().Trim() + "', '" + strTemplName.ToString().Trim().Replace("'", "&#39") + "', '" + txtRemarks.Text.ToString().Trim().Replace("'", "&#39") + "', '" + strTemplType + "', 0);");
+                    Common.ExecuteStatement("INSERT INTO Templates (TemplID, TemplName, Remarks, TemplateType, TemplateStatus) VALUES (?, ?, ?, ?, 0);", txtTemplID.Text.ToString().Trim(), strTemplName.ToString().Trim().Replace("'", "&#39"), txtRemarks.Text.ToString().Trim().Replace("'", "&#39"), strTemplType);
                     MessageBox.Show("Template has been added successfully.", "FENNETIX [10070]", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -260,7 +260,7 @@ namespace FENNETIX
                     if (e.RowIndex >= 0)
                     {
                         #region Get selected row info
-                        int index = dgvTemplates.SelectedCells[0].RowIndex;
+                        int index = e.RowIndex;
                         DataGridViewRow row = dgvTemplates.Rows[index];
                         string strTemplStatus = Convert.ToString(row.Cells["TemplateStatus"].Value);
                         string strTemplName = Convert.ToString(row.Cells["TemplName"].Value);

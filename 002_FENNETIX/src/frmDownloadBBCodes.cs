@@ -162,7 +162,7 @@ namespace FENNETIX
                 //Process the pipe-delimited file
                 string[] lines = File.ReadAllLines(filePath);
 
-                if(lines[0].Split('|')[0].Trim().Length != 4)
+                if(lines[0].Split('|')[0].Trim().Length != 4 || lines.Any(l => l.Split('|').Length < 3))
                 {
                     MessageBox.Show("Please select a valid file to upload.", "FENNETIX [10092]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -186,7 +186,7 @@ namespace FENNETIX
                 Common.ExecuteStatement("DELETE FROM Banks");
                 Common.ExecuteStatement("DELETE FROM Branches");
 
-                var ColumnPer = (pgbarBBList.Maximum / 100);
+                var ColumnPer = Math.Max(1, pgbarBBList.Maximum / 100);
 
                 foreach(string line in lines)
                 {
@@ -219,7 +219,7 @@ namespace FENNETIX
                     {
                         j = j + 1;
                         Application.DoEvents();
-                        lblPer.Text = j.ToString() + " %";
+                        lblPer.Text = (pgbarBBList.Value * 100 / pgbarBBList.Maximum).ToString() + " %";
                         k = 0;
                     }
                 }
@@ -227,6 +227,18 @@ namespace FENNETIX
             catch(Exception)
             {
                 MessageBox.Show("Please contact system administrator.", "FENNETIX [10093]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                pgbarBBList.Value = 0;
+
+                lblPer.Text = string.Empty;
+
+                Cursor = Cursors.Default;
+
+                btnDownloadBBList.Enabled = true;
+                btnFileBrowse.Enabled = true;
+                ControlBox = true;
+
+                processstop = true;
             }
         }
 
@@ -245,7 +257,7 @@ namespace FENNETIX
                     path = open.FileName;
                     string File_Ext = Path.GetExtension(path);
 
-                    if(File_Ext.CompareTo(".txt") == 0)
+                    if(File_Ext.ToLowerInvariant().CompareTo(".txt") == 0)
                     {
                         try
                         {

@@ -64,7 +64,8 @@ namespace FENNETIX
                     {
                         SaveFileDialog dialog = new SaveFileDialog();
 
-                        string dateformat = DateTime.Now.Day.ToString("00") + DateTime.Now.Month.ToString("00") + DateTime.Now.Year + DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") + DateTime.Now.Second.ToString("00");
+                        DateTime now = DateTime.Now;
+                        string dateformat = now.Day.ToString("00") + now.Month.ToString("00") + now.Year + now.Hour.ToString("00") + now.Minute.ToString("00") + now.Second.ToString("00");
                         DataTable dtdetails = Common.SelectMultipleString("Select * From Settings ");
 
                         string Cname = CompanyNames.Text;
@@ -491,8 +492,12 @@ namespace FENNETIX
             String seed_time = (BitConverter.ToUInt32(seedBytes, 0) % 1000).ToString();
 
             string tmpSalt = "YOUR_ENCRYPTION_PASSWORD" + seed_time;
+            // The key is the one typed at the prompt; a cancelled or empty answer keeps the offered one.
             string salt = Microsoft.VisualBasic.Interaction.InputBox("Key :", "FENNETIX", tmpSalt);
-            salt = tmpSalt;
+            if (string.IsNullOrEmpty(salt))
+            {
+                salt = tmpSalt;
+            }
             // The text is encoded as UTF-16 little-endian. Decrypt must decode with the same
             // encoding.
             byte[] bytesToBeEncrypted = Encoding.Unicode.GetBytes(PWD);
@@ -522,9 +527,9 @@ namespace FENNETIX
             return PWD;
 
         }
-        public static string Decrypt(string PWD)
+        // salt is the key that Encrypt used.
+        public static string Decrypt(string PWD, string salt)
         {
-            string salt = "YOUR_ENCRYPTION_PASSWORD";
             // The input must be valid Base64 or this call throws.
             byte[] bytesToBeDecrypted = Convert.FromBase64String(PWD);
             using (Aes aes = Aes.Create())

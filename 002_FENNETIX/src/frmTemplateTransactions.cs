@@ -578,9 +578,9 @@ namespace FENNETIX
 
                     string ConString1 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"";
                     // For above excel 97-2003 version
-                    string ConString2 = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"";
+                    string ConString2 = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR={1};IMEX=1\"";
                     // for above excel 2007 version
-                    string Extension = Path.GetExtension(filepath.ToString());
+                    string Extension = Path.GetExtension(filepath.ToString()).ToLowerInvariant();
                     string head = "NO";
                     string ConStr = string.Empty;
                     switch (Extension)
@@ -604,7 +604,7 @@ namespace FENNETIX
                             int typesReport = Convert.ToInt32(txtSheetNo.Text);
                             try
                             {
-                                sheetName = dtExcelSheet.Rows[typesReport - 1]["TABLE_NAME"].ToString();
+                                sheetName = dtExcelSheet.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[typesReport - 1]["TABLE_NAME"].ToString();
                             }
                             catch (Exception ex)
                             {
@@ -784,7 +784,7 @@ namespace FENNETIX
                         {
                             string Refn0 = row.Cells[2].Value.ToString();
                             string templID = row.Cells[0].Value.ToString();
-                            if (txtRefNo.Text.ToString() == Refn0 && indexRow != (Int32.Parse(templID) - 1))
+                            if (txtRefNo.Text.ToString() == Refn0 && (btnAdd.Text != "Update" || indexRow != (Int32.Parse(templID) - 1)))
                             {
                                 MessageBox.Show("Added Ref. No Already exists, please check and upload again..!!", "FENNETIX [10255]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
@@ -837,7 +837,7 @@ namespace FENNETIX
                 {
                     if (((System.Windows.Forms.DataGridView)sender).Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
                     {
-                        int index = dgvBBCodes.SelectedCells[0].RowIndex;
+                        int index = e.RowIndex;
                         DataGridViewRow row = dgvBBCodes.Rows[index];
                         string n = Convert.ToString(row.Cells["ID"].Value);
                         string RefnoNo = Convert.ToString(row.Cells["RefNo"].Value).Replace("'", "''");
@@ -892,7 +892,7 @@ namespace FENNETIX
                     }
                     else
                     {
-                        int index = dgvBBCodes.SelectedCells[0].RowIndex;
+                        int index = e.RowIndex;
                         dgvBBCodes.Rows[index].Selected = true;
 
                         string n = dgvBBCodes.Rows[e.RowIndex].Cells[0].Value.ToString();
@@ -1035,6 +1035,7 @@ namespace FENNETIX
                 LoadBankCode();
                 LoadBranch();
                 txtAmount.Text = string.Empty;
+                txtParticulars.Text = string.Empty;
                 btnAdd.Text = "Add Transaction";
                 btnSave.Enabled = true;
 
@@ -1133,7 +1134,7 @@ namespace FENNETIX
                 if (findFile.ShowDialog() == DialogResult.OK)
                 {
                     ExcelFilePath = findFile.FileName;
-                    fileExtension = Path.GetExtension(ExcelFilePath);
+                    fileExtension = Path.GetExtension(ExcelFilePath).ToLowerInvariant();
                     if (fileExtension.CompareTo(".xls") == 0 || fileExtension.CompareTo(".xlsx") == 0)
                     {
                         try

@@ -137,7 +137,7 @@ namespace FENNETIX
                 if (archivo.ShowDialog() == DialogResult.OK)
                 {
                     filepath = archivo.FileName;
-                    if (Path.GetExtension(filepath).CompareTo(".txt") == 0)
+                    if (Path.GetExtension(filepath).ToLowerInvariant().CompareTo(".txt") == 0)
                     {
                         try
                         {
@@ -183,7 +183,7 @@ namespace FENNETIX
                 if (archivo.ShowDialog() == DialogResult.OK)
                 {
                     filepath = archivo.FileName;
-                    ext = Path.GetExtension(filepath);
+                    ext = Path.GetExtension(filepath).ToLowerInvariant();
                     if (ext.CompareTo(".xls") == 0 || ext.CompareTo(".xlsx") == 0)
                     {
                         try
@@ -252,10 +252,10 @@ namespace FENNETIX
         private string[] SplitByLenght(string s, int split, int start)
         {
             List<string> chunks = new List<string>();
-            int loop = s.Length / split;
+            int loop = Math.Max(1, s.Length / split);
             for (int i = 0; i < loop; i++)
             {
-                chunks.Add(s.Substring(start, split));
+                chunks.Add(s.Length > start ? s.Substring(start, Math.Min(split, s.Length - start)) : string.Empty);
             }
             if (loop * split != s.Length)
             {
@@ -389,14 +389,26 @@ namespace FENNETIX
                     {
                         int tmp = Convert.ToInt32(paticstrlen);
                     }
+                    else
+                    {
+                        paticstrlen = "0";
+                    }
                     if(!string.IsNullOrEmpty(paticendlen))
                     {
                         int tmp = Convert.ToInt32(paticendlen);
+                    }
+                    else
+                    {
+                        paticendlen = "0";
                     }
 
                     System.Data.DataTable dtTemp = new System.Data.DataTable();
                         dtTemp = ReadTextFile(filepath, ext, namestrlen, nameendlen, accstrlen,
                             accendlen, bcodestrlen, bcodeendlen, brcodestrlen, brcodeendlen, amtstrlen, amtendlen, paticstrlen, paticendlen);                    
+                    if (dtTemp == null)
+                    {
+                        return;
+                    }
                     if (dtTemp.Rows.Count > 0)
                     {
                         for (int j = 0; j < dtTemp.Rows.Count; j++)
@@ -1287,6 +1299,10 @@ namespace FENNETIX
                 {
                     System.Data.DataTable dtTemp = new System.Data.DataTable();
                     dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
+                    if (dtTemp == null)
+                    {
+                        return;
+                    }
 
                     string colNameId = dt.Rows[0]["ColNum_Name_Excel"].ToString();
                     string colAccNo = dt.Rows[0]["ColNum_ACNo_Excel"].ToString();
@@ -1606,6 +1622,10 @@ namespace FENNETIX
                 }
                 System.Data.DataTable dtTemp = new System.Data.DataTable();
                 dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
+                if (dtTemp == null)
+                {
+                    return;
+                }
                 string empidcol = txtNameExcel.Text;
                 string amtcol = txtAmtExcel.Text;
 
@@ -1859,7 +1879,7 @@ namespace FENNETIX
                                     {
                                         Amount = 0;
                                     }
-                                    int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC ") + 1;
+                                    int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC ") + 1 + oletable.Rows.Count;
                                     
                                     if (uploadRecErrors.Any())
                                     {
@@ -1915,8 +1935,6 @@ namespace FENNETIX
                         }
                         else if (dret == DialogResult.Yes)
                         {
-                            Common.ExecuteStatement("DELETE FROM UploadFile");
-                            Common.ExecuteStatement("DELETE FROM RecordUploadErrors");
                             if (table.Rows.Count > 0)
                             {
                                 for (int j = 0; j < table.Rows.Count; j++)
@@ -1991,7 +2009,7 @@ namespace FENNETIX
                                         Amount = 0;
                                     }
                                     
-                                    int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC ") + 1;
+                                    int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC ") + 1 + oletable.Rows.Count;
                                     
                                     if (uploadRecErrors.Any())
                                     {
@@ -2019,6 +2037,8 @@ namespace FENNETIX
                                 }
                                 if (fileUplodErrSumary.InvalidRecordCnt == 0)
                                 {
+                                    Common.ExecuteStatement("DELETE FROM UploadFile");
+                                    Common.ExecuteStatement("DELETE FROM RecordUploadErrors");
                                     AccessBulkCopy(oletable, constr);
                                 }
                                 else
@@ -2028,6 +2048,8 @@ namespace FENNETIX
                                         frm.ShowDialog();
                                         if (frm.ProceedWithErrors)
                                         {
+                                            Common.ExecuteStatement("DELETE FROM UploadFile");
+                                            Common.ExecuteStatement("DELETE FROM RecordUploadErrors");
                                             AccessBulkCopy(oletable, constr);
                                             //proceed with errors and save errors
                                             SaveUploadRecordErrorsToDB(templateId, Template, fileUplodErrSumary.UploadRecErrors);
@@ -2129,7 +2151,7 @@ namespace FENNETIX
                                     Amount = 0;
                                 }
                                 
-                                int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC") + 1;
+                                int upfId = Common.SelectSingleInteger("Select ID from UploadFile ORDER BY ID DESC") + 1 + oletable.Rows.Count;
                                 if (uploadRecErrors.Any())
                                 {
                                     var uploadRecErr = new UploadRecErrorInfo
@@ -2211,9 +2233,9 @@ namespace FENNETIX
             {
                 string conn = fileName;
                 string connOleDB = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"";
-                string connACE = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"";
+                string connACE = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR={1};IMEX=1\"";
 
-                string extension = Path.GetExtension(conn.ToString());
+                string extension = Path.GetExtension(conn.ToString()).ToLowerInvariant();
                 string hdr = "NO";
                 string constr = string.Empty;
 
@@ -2240,7 +2262,7 @@ namespace FENNETIX
 
                         try
                         {
-                            SN = dtexceltableName.Rows[strno - 1]["TABLE_NAME"].ToString();
+                            SN = dtexceltableName.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[strno - 1]["TABLE_NAME"].ToString();
                         }
                         catch (Exception e)
                         {
