@@ -1,5 +1,5 @@
 // Stand-in for DDEncryption, the type library of the DDCrypt ActiveX control, which can't be had
-// here. It holds only what the wrapper in 001_AxDDEncryption needs: the control's event interface
+// here. It holds only what the wrapper in AxDDEncryption needs: the control's event interface
 // __DDCrypt (it has no members) and the control's class. Its GUIDs are this stand-in's own, not the
 // control's. Mono has no COM, so the control itself is never created here.
 using System.Runtime.InteropServices;
