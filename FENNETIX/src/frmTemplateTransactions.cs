@@ -1084,7 +1084,7 @@ namespace FENNETIX
         {
             try
             {
-                if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != 8 && e.KeyChar != '.')
+                if ((e.KeyChar < '0' || e.KeyChar > '9') && e.KeyChar != (char)Keys.Back && e.KeyChar != '.')
                 {
                     e.Handled = true;
                     return;
@@ -1097,7 +1097,7 @@ namespace FENNETIX
                 {
                     if (e.KeyChar < '0' || e.KeyChar > '9')
                     {
-                        if (e.KeyChar != 8)
+                        if (e.KeyChar != (char)Keys.Back)
                         {
                             e.Handled = true;
                         }
@@ -1108,7 +1108,7 @@ namespace FENNETIX
                 {
                     if (tmpPrice[1].ToString().Length > 1)
                     {
-                        if (e.KeyChar != 8)
+                        if (e.KeyChar != (char)Keys.Back)
                         {
                             e.Handled = true;
                         }
@@ -1199,7 +1199,7 @@ namespace FENNETIX
             try
             {
                 Regex containsABadCharacter = new Regex("[^a-zA-Z\\s]");
-                if (containsABadCharacter.IsMatch(e.KeyChar.ToString()) && e.KeyChar != 8 && e.KeyChar != '\'')
+                if (containsABadCharacter.IsMatch(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back && e.KeyChar != '\'')
                 {
                     e.Handled = true;
                 }

@@ -259,7 +259,7 @@ namespace FENNETIX
             try
             {
                 Regex r = new Regex("[^a-zA-Z\\s]");
-                if (r.IsMatch(e.KeyChar.ToString()) && e.KeyChar != 8 && e.KeyChar != 39) e.Handled = true;
+                if (r.IsMatch(e.KeyChar.ToString()) && e.KeyChar != (char)Keys.Back && e.KeyChar != '\'') e.Handled = true;
             }
             catch (Exception)
             {
