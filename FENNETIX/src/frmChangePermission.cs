@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
-using System.Diagnostics.Eventing;
 using System.Windows.Forms;
 
 namespace FENNETIX
@@ -17,10 +15,7 @@ namespace FENNETIX
 		private void frmChangePermission_Load(object sender, EventArgs e)
 		{
 			try {
-				var sw = new Stopwatch();
-				sw.Start();
 				ClearFields();
-				sw.Stop();
 			} catch (Exception ex) {
 				MessageBox.Show("Please contact system administrator.", "FENNETIX [10046]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -55,7 +50,7 @@ namespace FENNETIX
 					// The full list must be reloaded before ListClearing runs, since moves earlier
 					// in the session may have emptied it. ListClearing then hides the names that
 					// are already assigned.
-					LoadAdminPermissions();
+					LoadAllPermissions();
 
 					LoadPermissions_UserLevel(cboxUserLvl.SelectedItem.ToString().Trim());
 					ListClearing(lstallpermissions, lstassignpermissions);
@@ -73,11 +68,6 @@ namespace FENNETIX
 		private void LoadPermissions_UserLevel(string UserLevel)
 		{
 			try {
-				var sw = new Stopwatch();
-				sw.Start();
-				string dbqry = string.Empty;
-				var dt = new DataTable();
-
 				int UlvlID = 0;
 
 				// Combo text maps to the stored UserLevel code: Operator is 0 and Admin is 1. The
@@ -93,7 +83,7 @@ namespace FENNETIX
 
 				// LOAD ASSIGNED PERMISSIONS
 
-				dt = Common.SelectMultipleString("SELECT PermsnID FROM PermsnUlvl_Sec WHERE (UserLevel = " + UlvlID + ") ORDER BY PermsnID");
+				DataTable dt = Common.SelectMultipleString("SELECT PermsnID FROM PermsnUlvl_Sec WHERE (UserLevel = " + UlvlID + ") ORDER BY PermsnID");
 
 				lstassignpermissions.Items.Clear();
 
@@ -107,7 +97,6 @@ namespace FENNETIX
 						lstassignpermissions.Items.Add(permnametoadd.Trim());
 					}
 				}
-				sw.Stop();
 			} catch (Exception ex) {
 				MessageBox.Show("Please contact system administrator.", "FENNETIX [10049]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -144,16 +133,11 @@ namespace FENNETIX
 		}
 
 		//LOAD PERMISSIONS IN THE LEFT LIST BOX
-		private void LoadAdminPermissions()
+		private void LoadAllPermissions()
 		{
 			try {
-				var sw = new Stopwatch();
-				sw.Start();
-				string dbqry = string.Empty;
-				var dt = new DataTable();
-
 				// ALL PERMISSIONS
-				dt = Common.SelectMultipleString("SELECT PermsnName FROM Permissions ORDER BY PermsnID");
+				DataTable dt = Common.SelectMultipleString("SELECT PermsnName FROM Permissions ORDER BY PermsnID");
 
 				// When the table has no rows, the list is not cleared and keeps its earlier items.
 				if (dt.Rows.Count > 0) {
@@ -163,7 +147,6 @@ namespace FENNETIX
 						lstallpermissions.Items.Add(dt.Rows[i][0].ToString());
 					}
 				}
-				sw.Stop();
 			} catch (Exception ex) {
 				MessageBox.Show("Please contact system administrator.", "FENNETIX [10051]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
@@ -200,8 +183,6 @@ namespace FENNETIX
 
 		private void btnRightAllPerm_Click(object sender, EventArgs e)
 		{
-			string dbqry = string.Empty;
-
 			try {
 				if (cboxUserLvl.Items.Count == 0) {
 					return;
@@ -216,7 +197,7 @@ namespace FENNETIX
 				// The names are copied into a table first because each grant reloads
 				// lstallpermissions, and iterating the live items would change them mid-loop.
 				for (int i = 0; i < dt.Rows.Count; i++) {
-					int x = AddPermtoUlvl(dt.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
+					AddPermtoUlvl(dt.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
 					// The lists are reloaded after every single grant, so moving N permissions
 					// performs N reloads.
 					LoadAssignedPermissions(cboxUserLvl.SelectedItem.ToString());
@@ -232,8 +213,6 @@ namespace FENNETIX
 			int result = 0;
 			int permid = 0;
 			int ULid = 0;
-			string dbqry = string.Empty;
-			var dt = new DataTable();
 
 			try {
 				// Only the exact strings "Operator" and "Admin" are mapped; any other text falls
@@ -265,8 +244,6 @@ namespace FENNETIX
 		public int AddPermtoUL(int pid, int ulid)
 		{
 			try {
-				string dbqry = string.Empty;
-
 				// The next key is MAX + 1 read in a separate query from the insert, so two saves
 				// running at once can pick the same PermsnUlvlID. When the table is empty, MAX
 				// returns NULL, and what SelectSingleInteger returns for that is decided in
@@ -285,15 +262,12 @@ namespace FENNETIX
 		private void LoadAssignedPermissions(string ulvlname)
 		{
 			try {
-				string dbqry = string.Empty;
-
 				string permname = string.Empty;
-				var dt = new DataTable();
 
 				// ASSIGNED PERMISSIONS
 				lstassignpermissions.Items.Clear();
 
-				dt = LoadUlvlAssignedPermissions(ulvlname);
+				DataTable dt = LoadUlvlAssignedPermissions(ulvlname);
 				if (dt.Rows.Count > 0) {
 					for (int i = 0; i < dt.Rows.Count; i++) {
 						// The name is queried per PermsnID in PermsnUlvlID order, so the assigned
@@ -312,7 +286,6 @@ namespace FENNETIX
 		// For Load UlvlAssignedPermissions
 		public DataTable LoadUlvlAssignedPermissions(string ulname)
 		{
-			string dbqry = string.Empty;
 			var dt = new DataTable();
 			int ulid = 0;
 
@@ -352,7 +325,7 @@ namespace FENNETIX
 
 				// Add permission to the database to the User level
 				for (int i = 0; i < selecteditems.Rows.Count; i++) {
-					int x = AddPermtoUlvl(selecteditems.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
+					AddPermtoUlvl(selecteditems.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
 
 					//Update the list box
 					LoadAssignedPermissions(cboxUserLvl.SelectedItem.ToString());
@@ -365,7 +338,6 @@ namespace FENNETIX
 		}
 		private void btnLeftAllPerm_Click(object sender, EventArgs e)
 		{
-			string dbqry = string.Empty;
 			try {
 				if (cboxUserLvl.Items.Count == 0) {
 					return;
@@ -383,11 +355,11 @@ namespace FENNETIX
 
 				// Remove permission to the database to the User level
 				for (int i = 0; i < dt.Rows.Count; i++) {
-					int x = RemovePermfromUlvl(dt.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
+					RemovePermfromUlvl(dt.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
 					// The full list is reloaded before the assigned list so that the revoked name
 					// reappears on the left; LoadAssignedPermissions then removes what is still
 					// granted.
-					LoadAdminPermissions();
+					LoadAllPermissions();
 
 					// Update the list box
 					LoadAssignedPermissions(cboxUserLvl.SelectedItem.ToString());
@@ -404,8 +376,6 @@ namespace FENNETIX
 			int result = 0;
 			int permid = 0;
 			int ULid = 0;
-			string dbqry = string.Empty;
-			var dt = new DataTable();
 
 			try {
 				permid = Common.SelectSingleInteger("SELECT [PermsnID] FROM [Permissions] WHERE [PermsnName] ='" + (permsnname ?? string.Empty).Replace("'", "''") + "'");
@@ -430,8 +400,6 @@ namespace FENNETIX
 		public int RemovePermfromUL(int pid, int ulid)
 		{
 			try {
-				string dbqry = string.Empty;
-
 				// Deletes every row for this pair, so duplicate grants are all removed in one
 				// call.
 				Common.ExecuteStatement("DELETE FROM PermsnUlvl_Sec WHERE PermsnID =" + pid + " AND UserLevel=" + ulid);
@@ -460,9 +428,8 @@ namespace FENNETIX
 
 				// Remove permission to the database to the User level
 				for (int i = 0; i < selecteditems.Rows.Count; i++) {
-					string x = selecteditems.Rows[i][0].ToString();
-					int y = RemovePermfromUlvl(x, cboxUserLvl.SelectedItem.ToString());
-					LoadAdminPermissions();
+					RemovePermfromUlvl(selecteditems.Rows[i][0].ToString(), cboxUserLvl.SelectedItem.ToString());
+					LoadAllPermissions();
 
 					//Update the list box
 					LoadAssignedPermissions(cboxUserLvl.SelectedItem.ToString());
