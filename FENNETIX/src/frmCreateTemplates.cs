@@ -18,12 +18,9 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
-                stopwatch.Start();
                 SetGridView();
                 LoadTemplates();
                 ClearFields();
-                stopwatch.Stop();
             }
             catch (Exception ex)
             {
@@ -35,9 +32,7 @@ namespace FENNETIX
         {
             try
             {
-                string strSQL = string.Empty;
-                strSQL = "SELECT (MAX(TemplID) + 1) FROM Templates";
-                txtTemplID.Text = Common.SelectSingleInteger(strSQL).ToString();
+                txtTemplID.Text = Common.SelectSingleInteger("SELECT (MAX(TemplID) + 1) FROM Templates").ToString();
                 txtTemplateName.Text = string.Empty;
                 txtRemarks.Text = string.Empty;
                 chkTempType.Checked = false;
@@ -115,17 +110,8 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
-                stopwatch.Start();
-                string strSQL = string.Empty;
-                string strTemplateName = string.Empty;
-                DataTable Data = new DataTable();
-                Data.Columns.Add(new DataColumn("TemplID", typeof(string)));
-                Data.Columns.Add(new DataColumn("TemplName", typeof(string)));
-                Data.Columns.Add(new DataColumn("Remarks", typeof(string)));
-                Data.Columns.Add(new DataColumn("TemplateType", typeof(string)));
-                Data.Columns.Add(new DataColumn("TemplateStatus", typeof(string)));
-                Data = Common.SelectMultipleString("SELECT * FROM Templates ORDER BY TemplID");
+                string strTemplateStatus = string.Empty;
+                DataTable Data = Common.SelectMultipleString("SELECT * FROM Templates ORDER BY TemplID");
 
                 dgvTemplates.Rows.Clear();
                 if (Data.Rows.Count > 0)
@@ -135,23 +121,23 @@ namespace FENNETIX
                         #region Template Status
                         if (Data.Rows[i]["TemplateStatus"].ToString() == "0")
                         {
-                            strTemplateName = "Waiting for Authorize";
+                            strTemplateStatus = "Waiting for Authorize";
                         }
                         if (Data.Rows[i]["TemplateStatus"].ToString() == "1")
                         {
-                            strTemplateName = "Authorized";
+                            strTemplateStatus = "Authorized";
                         }
                         if (Data.Rows[i]["TemplateStatus"].ToString() == "2")
                         {
-                            strTemplateName = "Authorize for Deletion";
+                            strTemplateStatus = "Authorize for Deletion";
                         }
                         if (Data.Rows[i]["TemplateStatus"].ToString() == "3")
                         {
-                            strTemplateName = "Deletion Authorized";
+                            strTemplateStatus = "Deletion Authorized";
                         }
                         #endregion
 
-                        dgvTemplates.Rows.Add(Data.Rows[i]["TemplID"].ToString(), Data.Rows[i]["TemplName"].ToString().Replace("&#39", "'"), Data.Rows[i]["Remarks"].ToString().Replace("&#39", "'"), Data.Rows[i]["TemplateType"].ToString(), strTemplateName, "Delete");
+                        dgvTemplates.Rows.Add(Data.Rows[i]["TemplID"].ToString(), Data.Rows[i]["TemplName"].ToString().Replace("&#39", "'"), Data.Rows[i]["Remarks"].ToString().Replace("&#39", "'"), Data.Rows[i]["TemplateType"].ToString(), strTemplateStatus, "Delete");
                     }
 
                     foreach (DataGridViewRow row in dgvTemplates.Rows)
@@ -159,9 +145,9 @@ namespace FENNETIX
                         if (!String.IsNullOrEmpty(row.Cells["TemplateStatus"].Value.ToString()))
                         {
                             DataGridViewButtonCell button = row.Cells["Delete"] as DataGridViewButtonCell;
-                            DataGridViewTextBoxCell id = row.Cells["TemplateStatus"] as DataGridViewTextBoxCell;
+                            DataGridViewTextBoxCell status = row.Cells["TemplateStatus"] as DataGridViewTextBoxCell;
 
-                            if (button != null && id.Value.ToString() == "Authorized")
+                            if (button != null && status.Value.ToString() == "Authorized")
                             {
                                 dgvTemplates.ReadOnly = false;
                                 row.Cells["Delete"].ReadOnly = true;
@@ -174,8 +160,6 @@ namespace FENNETIX
                         }
                     }
                 }
-
-                stopwatch.Stop();
             }
             catch (Exception ex)
             {
@@ -187,9 +171,6 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
-                stopwatch.Start();
-
                 if (String.IsNullOrEmpty(txtTemplateName.Text.Trim()))
                 {
                     MessageBox.Show("Template name is reqiured.", "FENNETIX [10068]", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -221,15 +202,11 @@ namespace FENNETIX
                     strTemplType = "template";
                 }
 
-                string strSQL = string.Empty;
-                string strField = string.Empty;
-                DataTable Data = new DataTable();
-
-                Data = Common.SelectMultipleString("SELECT * FROM Templates WHERE TemplName IN('" + strTemplName.ToString().Trim().Replace("'", "&#39") + "')");
+                DataTable Data = Common.SelectMultipleString("SELECT * FROM Templates WHERE TemplName IN('" + strTemplName.Trim().Replace("'", "&#39") + "')");
 
                 if (Data.Rows.Count == 0)
                 {
-                    Common.ExecuteStatement("INSERT INTO Templates (TemplID, TemplName, Remarks, TemplateType, TemplateStatus) VALUES (?, ?, ?, ?, 0);", txtTemplID.Text.ToString().Trim(), strTemplName.ToString().Trim().Replace("'", "&#39"), txtRemarks.Text.ToString().Trim().Replace("'", "&#39"), strTemplType);
+                    Common.ExecuteStatement("INSERT INTO Templates (TemplID, TemplName, Remarks, TemplateType, TemplateStatus) VALUES (?, ?, ?, ?, 0);", txtTemplID.Text.Trim(), strTemplName.Trim().Replace("'", "&#39"), txtRemarks.Text.Trim().Replace("'", "&#39"), strTemplType);
                     MessageBox.Show("Template has been added successfully.", "FENNETIX [10070]", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -242,8 +219,6 @@ namespace FENNETIX
 
                 ClearFields();
                 LoadTemplates();
-
-                stopwatch.Stop();
             }
             catch (Exception ex)
             {
@@ -266,10 +241,6 @@ namespace FENNETIX
                         string strTemplName = Convert.ToString(row.Cells["TemplName"].Value);
                         #endregion
 
-                        string strSQL = string.Empty;
-                        string strField = string.Empty;
-                        DataTable Data = new DataTable();
-
                         if (strTemplStatus == "Waiting for Authorize" || strTemplStatus == "Authorize for Deletion")
                         {
                             MessageBox.Show("Cannot delete template before authorize.", "FENNETIX [10073]", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -277,7 +248,7 @@ namespace FENNETIX
                         }
                         else if (strTemplStatus == "Authorized")
                         {
-                            Data = Common.SelectMultipleString("SELECT * FROM TemplateData WHERE TemplID IN(SELECT TemplID FROM Templates WHERE TemplName = '" + strTemplName.Replace("'", "&#39") + "')");
+                            DataTable Data = Common.SelectMultipleString("SELECT * FROM TemplateData WHERE TemplID IN(SELECT TemplID FROM Templates WHERE TemplName = '" + strTemplName.Replace("'", "&#39") + "')");
                             if (Data.Rows.Count == 0)
                             {
                                 DialogResult ret = MessageBox.Show("Are you sure, do you want to delete?", "FENNETIX [10074]", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -326,14 +297,10 @@ namespace FENNETIX
                 DialogResult ret = MessageBox.Show("Are you sure, do you want to delete?", "FENNETIX [10079]", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (ret == DialogResult.Yes)
                 {
-                    string strSQL = string.Empty;
-                    string strField = string.Empty;
-                    DataTable Data = new DataTable();
-
-                    Data = Common.SelectMultipleString("SELECT * FROM TemplateData WHERE TemplID IN(SELECT TemplID FROM Templates WHERE TemplName = '" + txtTemplateName.Text.ToString().Trim().Replace("'", "&#39") + "')");
+                    DataTable Data = Common.SelectMultipleString("SELECT * FROM TemplateData WHERE TemplID IN(SELECT TemplID FROM Templates WHERE TemplName = '" + txtTemplateName.Text.Trim().Replace("'", "&#39") + "')");
                     if (Data.Rows.Count == 0)
                     {
-                        Common.ExecuteStatement("DELETE FROM Templates WHERE TemplName = '" + txtTemplateName.Text.ToString().Trim().Replace("'", "&#39") + "'");
+                        Common.ExecuteStatement("DELETE FROM Templates WHERE TemplName = '" + txtTemplateName.Text.Trim().Replace("'", "&#39") + "'");
                         MessageBox.Show("Template has been deleted successfully.", "FENNETIX [10080]", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         ClearFields();
                         LoadTemplates();
@@ -343,7 +310,7 @@ namespace FENNETIX
                         DialogResult ret1 = MessageBox.Show("Selected template is related with transaction data, do you want to delete?", "FENNETIX [10081]", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (ret1 == DialogResult.Yes)
                         {
-                            Common.ExecuteStatement("DELETE FROM Templates WHERE TemplName = '" + txtTemplateName.Text.ToString().Trim().Replace("'", "&#39") + "'");
+                            Common.ExecuteStatement("DELETE FROM Templates WHERE TemplName = '" + txtTemplateName.Text.Trim().Replace("'", "&#39") + "'");
                             MessageBox.Show("Template has been deleted successfully.", "FENNETIX [10082]", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             ClearFields();
                             LoadTemplates();
