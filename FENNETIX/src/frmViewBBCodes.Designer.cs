@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Drawing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -28,17 +27,14 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-                sw.Start();
                 SetGridView();
                 LoadBankBranchList();
                 LoadBanks();
                 ClearFields();
-                sw.Stop();
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10364]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10364]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -53,7 +49,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10365]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10365]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -90,7 +86,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10366]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10366]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -98,17 +94,7 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-                sw.Start();
-                string qryString = string.Empty;
-                DataTable tbl = new DataTable();
-                tbl.Columns.Add(new DataColumn("BRCode", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BRName", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BCode", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BName", typeof(string)));
-
-                qryString = "SELECT tbl1.*,tbl2.* FROM Banks tbl1 INNER JOIN Branches tbl2 ON tbl1.BCode = tbl2.BCode";
-                tbl = Common.SelectMultipleString(qryString);
+                DataTable tbl = Common.SelectMultipleString("SELECT tbl1.*,tbl2.* FROM Banks tbl1 INNER JOIN Branches tbl2 ON tbl1.BCode = tbl2.BCode");
                 if (tbl.Rows.Count > 0)
                 {
                     dgvBBCodes.Rows.Clear();
@@ -121,11 +107,10 @@ namespace FENNETIX
                 dgvBBCodes.Columns["BCode"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 lblRecCount.Text = dgvBBCodes.Rows.Count.ToString() + " Records Found";
-                sw.Stop();
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10367]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10367]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -133,13 +118,7 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-                sw.Start();
-                string qryString = string.Empty;
-                DataTable tbl = new DataTable();
-
-                qryString = "SELECT BName FROM Banks ORDER BY BName";
-                tbl = Common.SelectMultipleString(qryString);
+                DataTable tbl = Common.SelectMultipleString("SELECT BName FROM Banks ORDER BY BName");
 
                 cboxBanks.Items.Clear();
                 cboxBanks.Items.Add("---- Select Bank ----");
@@ -148,12 +127,10 @@ namespace FENNETIX
                     for (int i = 0; i < tbl.Rows.Count; i++)
                         cboxBanks.Items.Add(tbl.Rows[i][0].ToString().Replace("&#39", "'"));
                 }
-                sw.Stop();
-
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10368]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10368]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -167,7 +144,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10369]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10369]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -175,23 +152,14 @@ namespace FENNETIX
         {
             try
             {
-                System.Diagnostics.Stopwatch sw = new System.Diagnostics.Stopwatch();
-                sw.Start();
-                string qryString = string.Empty;
-                DataTable tbl = new DataTable();
-                tbl.Columns.Add(new DataColumn("BRCode", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BRName", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BCode", typeof(string)));
-                tbl.Columns.Add(new DataColumn("BName", typeof(string)));
-
-                qryString = "SELECT tbl1.*,tbl2.* FROM Banks tbl1 INNER JOIN Branches tbl2 ON tbl1.BCode = tbl2.BCode WHERE tbl1.BCode <> ''";
+                string qryString = "SELECT tbl1.*,tbl2.* FROM Banks tbl1 INNER JOIN Branches tbl2 ON tbl1.BCode = tbl2.BCode WHERE tbl1.BCode <> ''";
                 if ((cboxBanks.SelectedIndex > 0) && (!String.IsNullOrEmpty(BankName)))
                     qryString += " AND tbl1.BName LIKE '" + BankName.Replace("'", "&#39") + "%'";
                 
                 if (!String.IsNullOrEmpty(BranchName))
                     qryString += " AND tbl2.BRName LIKE '" + BranchName.Replace("'", "&#39") + "%'";
 
-                tbl = Common.SelectMultipleString(qryString);
+                DataTable tbl = Common.SelectMultipleString(qryString);
                 dgvBBCodes.Rows.Clear();
                 if (tbl.Rows.Count > 0)
                 {
@@ -204,11 +172,10 @@ namespace FENNETIX
                 dgvBBCodes.Columns["BCode"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
                 lblRecCount.Text = dgvBBCodes.Rows.Count.ToString() + " Records Found";
-                sw.Stop();
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10370]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10370]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -218,13 +185,13 @@ namespace FENNETIX
             {
                 if (cboxBanks.SelectedIndex == 0)
                 {
-                    System.Windows.Forms.MessageBox.Show("Bank name is required.", "FENNETIX [10371]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                    MessageBox.Show("Bank name is required.", "FENNETIX [10371]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
                 if (String.IsNullOrEmpty(txtBranchName.Text.Trim()))
                 {
-                    System.Windows.Forms.MessageBox.Show("Branch name is required.", "FENNETIX [10372]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                    MessageBox.Show("Branch name is required.", "FENNETIX [10372]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     txtBranchName.Focus();
                     return;
                 }
@@ -233,7 +200,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10373]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10373]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -249,7 +216,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10374]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10374]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -263,7 +230,7 @@ namespace FENNETIX
             }
             catch (Exception)
             {
-                System.Windows.Forms.MessageBox.Show("Please contact system administrator.", "FENNETIX [10375]", MessageBoxButtons.OK, MessageBoxIcon.Warning); ;
+                MessageBox.Show("Please contact system administrator.", "FENNETIX [10375]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
