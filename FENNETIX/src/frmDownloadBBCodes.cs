@@ -25,8 +25,6 @@ namespace FENNETIX
                     return;
                 }
 
-               string FilePath = string.Empty;
-
                 DataTable dtBank = Common.SelectMultipleString("Select * From Banks");
                 DataTable dtBranch = Common.SelectMultipleString("Select * From Branches");
 
@@ -35,12 +33,11 @@ namespace FENNETIX
 
                 ControlBox = false;
 
-                string BBCodesFile = string.Empty;
-                BBCodesFile = txtfilepath.Text.ToString().Trim();
+                string BBCodesFile = txtfilepath.Text.Trim();
 
-                int RecordsCount1 = (from l in File.ReadLines(BBCodesFile) select l).Count();
+                int RecordsCount = File.ReadLines(BBCodesFile).Count();
 
-                if(RecordsCount1 == 0)
+                if(RecordsCount == 0)
                 {
                     MessageBox.Show("Please select a valid file to upload.", "FENNETIX [10087]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
@@ -58,7 +55,7 @@ namespace FENNETIX
                     return;
                 }
 
-                pgbarBBList.Maximum = RecordsCount1;
+                pgbarBBList.Maximum = RecordsCount;
                 pgbarBBList.Value = 0;
 
                 if(dtBank.Rows.Count <= 0 && dtBranch.Rows.Count <= 0)
@@ -67,11 +64,9 @@ namespace FENNETIX
 
                     lblPer.Text = "Inserting...";
 
-                    FilePath = BBCodesFile;
-
-                    if(File.Exists(FilePath)) //if the file exists
+                    if(File.Exists(BBCodesFile)) //if the file exists
                     {
-                        ConvertToDataTable(FilePath);
+                        ImportCodesFile(BBCodesFile);
 
                         if(processstop)
                         {
@@ -93,11 +88,9 @@ namespace FENNETIX
 
                         lblPer.Text = "Updating...";
 
-                        FilePath = BBCodesFile;
-
-                        if(File.Exists(FilePath)) //if the file exists
+                        if(File.Exists(BBCodesFile)) //if the file exists
                         {
-                            ConvertToDataTable(FilePath);
+                            ImportCodesFile(BBCodesFile);
 
                             if(processstop)
                             {
@@ -151,13 +144,13 @@ namespace FENNETIX
             }
         }
 
-        public void ConvertToDataTable(string filePath)
+        public void ImportCodesFile(string filePath)
         {
             try
             {
                 processstop = false;
 
-                int j = 0, k = 0, temperror = 0;
+                int k = 0;
 
                 //Process the pipe-delimited file
                 string[] lines = File.ReadAllLines(filePath);
@@ -186,7 +179,7 @@ namespace FENNETIX
                 Common.ExecuteStatement("DELETE FROM Banks");
                 Common.ExecuteStatement("DELETE FROM Branches");
 
-                var ColumnPer = Math.Max(1, pgbarBBList.Maximum / 100);
+                var LinesPerPercent = Math.Max(1, pgbarBBList.Maximum / 100);
 
                 foreach(string line in lines)
                 {
@@ -200,7 +193,6 @@ namespace FENNETIX
 
                         //insert records on Banks table
                         Common.ExecuteStatement("INSERT INTO Banks (BID,BCode,BName) VALUES(" + Id + ", '" + words[0].Trim().Replace("'", "''") + "', '" + words[2].Trim().Replace("'", "`") + "');");
-                        temperror = temperror + 1;
                     }
 
                     if(words[1].Trim() != "-")
@@ -209,15 +201,13 @@ namespace FENNETIX
 
                         //insert records on Branches table
                         Common.ExecuteStatement("INSERT INTO Branches (BRID,BRCode,BRName,BCode) VALUES(" + BRId + ", '" + words[1].Trim().Replace("'", "''") + "', '" + words[2].Trim().Replace("'", "`") + "', '" + words[0].Trim().Replace("'", "''") + "');");
-                        temperror = temperror + 1;
                     }
 
                     pgbarBBList.Value = pgbarBBList.Value + 1;
 
                     k = k + 1;
-                    if(k == ColumnPer)
+                    if(k == LinesPerPercent)
                     {
-                        j = j + 1;
                         Application.DoEvents();
                         lblPer.Text = (pgbarBBList.Value * 100 / pgbarBBList.Maximum).ToString() + " %";
                         k = 0;
