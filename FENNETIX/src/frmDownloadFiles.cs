@@ -80,26 +80,17 @@ namespace FENNETIX
                          dialog.FileName = CUMMITEID + ".txt";
                         if (dialog.ShowDialog() == DialogResult.OK)
                         {
-                            string query = "Select * From UploadFile Order By ID1 ";
-                            DataTable dt = new DataTable();
-                            dt = Common.SelectMultipleString(query);
+                            DataTable dt = Common.SelectMultipleString("Select * From UploadFile Order By ID1 ");
                             if (dt.Rows.Count > 0)
                             {
                                 if (dtdetails.Rows.Count > 0)
                                 {
                                     using (StreamWriter stream = new StreamWriter(dialog.FileName))
                                     {
-                                        // line is declared as object, so each += is string
-                                        // concatenation through object.
-                                        object line = string.Empty;
+                                        string line = string.Empty;
                                         string dc = string.Empty;
                                         string DebitCredit = dtdetails.Rows[0]["DebitCredit"].ToString(); // credit.
-                                        // The date is turned into a short-date string and parsed
-                                        // back, both with the current culture, just to get the
-                                        // zero-padded day and month.
-                                        string Docuflag = (DateTime.Today).Date.ToShortDateString();
-
-                                        var time = Convert.ToDateTime(Docuflag);
+                                        var time = DateTime.Today;
                                         string Day = time.Day.ToString().PadLeft(2, '0');
                                         string Month = time.Month.ToString().PadLeft(2, '0');
 
@@ -171,13 +162,11 @@ namespace FENNETIX
                                                     // This query reads the same UploadFile table as dt,
                                                     // so the matching count never exceeds dt.Rows.Count
                                                     // and countOthers is never negative.
-                                                    string queryseybank = "Select * From UploadFile where BCode = '7278' ";
-                                                    DataTable dtseyBank = new DataTable();
-                                                    dtseyBank = Common.SelectMultipleString(queryseybank);
+                                                    DataTable dtseyBank = Common.SelectMultipleString("Select * From UploadFile where BCode = '7278' ");
                                                     if (dtseyBank.Rows.Count > 0 && !string.IsNullOrEmpty(ComsnAmtforCount))
                                                     {
-                                                        decimal sytarex = dtseyBank.Rows.Count * Convert.ToDecimal(ComsnAmtforCount);
-                                                        commission = commission + sytarex;
+                                                        decimal seyBank = dtseyBank.Rows.Count * Convert.ToDecimal(ComsnAmtforCount);
+                                                        commission = commission + seyBank;
                                                     }
 
                                                     int countOthers = dt.Rows.Count - dtseyBank.Rows.Count;
@@ -229,22 +218,22 @@ namespace FENNETIX
                                             // against the per-row entries.
                                             if (dc == "C")
                                             {
-                                                line += cbAccNo.Text.ToString().Replace(" ", "").Trim().PadRight(16, ' ') + "D" + System.Convert.ToDecimal(total.ToString()).ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(72, ' ') +  Narration.ToString().Replace("&#39", "'").PadRight(20, ' ');
+                                                line += cbAccNo.Text.Replace(" ", "").Trim().PadRight(16, ' ') + "D" + total.ToString("0.00").PadLeft(17, ' ') + "".PadRight(72, ' ') +  Narration.Replace("&#39", "'").PadRight(20, ' ');
                                             }
                                             else if (dc == "D")
                                             {
-                                                line += cbAccNo.Text.ToString().Replace(" ", "").Trim().PadRight(16, ' ') + "C" + System.Convert.ToDecimal(total.ToString()).ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(72, ' ') +  Narration.ToString().Replace("&#39", "'").PadRight(20, ' ');
+                                                line += cbAccNo.Text.Replace(" ", "").Trim().PadRight(16, ' ') + "C" + total.ToString("0.00").PadLeft(17, ' ') + "".PadRight(72, ' ') +  Narration.Replace("&#39", "'").PadRight(20, ' ');
                                             }
                                         }
                                         else
                                         {
                                             if (dc == "C")
                                             {
-                                                line += cbAccNo.Text.Replace(" ", "").Trim().ToString().PadRight(16, ' ') + "D" + System.Convert.ToDecimal(total.ToString()).ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ')  + "".ToString().PadLeft(5, ' ') + "".ToString().PadRight(4, ' ') + "".ToString().PadRight(3, ' ') + "".ToString().PadRight(20, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(6, ' ') + Narration.ToString().Replace("&#39", "'").TrimStart().PadRight(20, ' ');
+                                                line += cbAccNo.Text.Replace(" ", "").Trim().PadRight(16, ' ') + "D" + total.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ')  + "".PadLeft(5, ' ') + "".PadRight(4, ' ') + "".PadRight(3, ' ') + "".PadRight(20, ' ') + "".PadRight(12, ' ') + "".PadRight(12, ' ') + "".PadRight(6, ' ') + Narration.Replace("&#39", "'").TrimStart().PadRight(20, ' ');
                                             }
                                             else if (dc == "D")
                                             {
-                                                line += cbAccNo.Text.Replace(" ", "").Trim().ToString().PadRight(16, ' ') + "C" + System.Convert.ToDecimal(total.ToString()).ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ') + "".ToString().PadLeft(5, ' ') + "".ToString().PadRight(4, ' ') + "".ToString().PadRight(3, ' ') + "".ToString().PadRight(20, ' ') + "".ToString().PadRight( 12, ' ') +  "".ToString().PadRight(12, ' ') + "".ToString().PadRight(6, ' ') + Narration.ToString().Replace("&#39", "'").TrimStart().PadRight(20, ' ');
+                                                line += cbAccNo.Text.Replace(" ", "").Trim().PadRight(16, ' ') + "C" + total.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ') + "".PadLeft(5, ' ') + "".PadRight(4, ' ') + "".PadRight(3, ' ') + "".PadRight(20, ' ') + "".PadRight( 12, ' ') +  "".PadRight(12, ' ') + "".PadRight(6, ' ') + Narration.Replace("&#39", "'").TrimStart().PadRight(20, ' ');
                                             }
                                         }
 
@@ -273,7 +262,7 @@ namespace FENNETIX
                                                 // Rows for this BCode reuse the header's blank
                                                 // layout, with the payee account first and the
                                                 // particulars last.
-                                                line += dt.Rows[i]["AcNo"].ToString().Replace(" ", "").Trim().PadRight(16, ' ') + dc + amt.ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ') + "".ToString().PadLeft(5, ' ') + "".ToString().PadRight(4, ' ') + "".ToString().PadRight(3, ' ') + "".ToString().PadRight(20, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(6, ' ') + dt.Rows[i]["Paticulars"].ToString().TrimStart().PadRight(20, ' ');
+                                                line += dt.Rows[i]["AcNo"].ToString().Replace(" ", "").Trim().PadRight(16, ' ') + dc + amt.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ') + "".PadLeft(5, ' ') + "".PadRight(4, ' ') + "".PadRight(3, ' ') + "".PadRight(20, ' ') + "".PadRight(12, ' ') + "".PadRight(12, ' ') + "".PadRight(6, ' ') + dt.Rows[i]["Paticulars"].ToString().TrimStart().PadRight(20, ' ');
                                             }
                                             else
                                             {
@@ -286,7 +275,7 @@ namespace FENNETIX
                                                     // account, each zero-padded to 12. PadLeft and
                                                     // PadRight never shorten text, so a longer value
                                                     // widens the record and shifts every later field.
-                                                    line += dtdetails.Rows[0]["OtherBankAcNo"].ToString().Replace(" ", "").Trim().PadRight(16, ' ') + dc + amt.ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ') + dtdetails.Rows[0]["SlipTransCode"].ToString().PadLeft(5, ' ') + BCode.ToString().PadRight(4, ' ') + dt.Rows[i]["BRCode"].ToString().PadRight(3, ' ') + dt.Rows[i]["Name"].ToString().PadRight(20, ' ') + cbAccNo.Text.ToString().PadLeft(12,'0') + dt.Rows[i]["AcNo"].ToString().PadLeft(12, '0') + "".ToString().PadRight(6, ' ') + dt.Rows[i]["Paticulars"].ToString().PadRight(20, ' ');
+                                                    line += dtdetails.Rows[0]["OtherBankAcNo"].ToString().Replace(" ", "").Trim().PadRight(16, ' ') + dc + amt.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ') + dtdetails.Rows[0]["SlipTransCode"].ToString().PadLeft(5, ' ') + BCode.PadRight(4, ' ') + dt.Rows[i]["BRCode"].ToString().PadRight(3, ' ') + dt.Rows[i]["Name"].ToString().PadRight(20, ' ') + cbAccNo.Text.PadLeft(12,'0') + dt.Rows[i]["AcNo"].ToString().PadLeft(12, '0') + "".PadRight(6, ' ') + dt.Rows[i]["Paticulars"].ToString().PadRight(20, ' ');
                                                 }
                                             }
                                             line += Environment.NewLine;
@@ -303,30 +292,21 @@ namespace FENNETIX
                                         
                                         Lblprocess.Text = string.Empty;
 
-                                        decimal comsn = 0;
-                                        if (!string.IsNullOrEmpty(commission.ToString()))
-                                        {
-                                            comsn = Convert.ToDecimal(commission);
-                                        }
-
                                         // These two trailing records debit the chosen account and
                                         // credit CommACNO with the same commission, so they cancel
                                         // each other out. The narration "FENNETIX Commis_" plus month
                                         // and day is 16 characters, padded to 20.
-                                        line += cbAccNo.Text.Replace(" ", "").Trim().ToString().PadRight(16, ' ') + "D" + comsn.ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ') + "".ToString().PadLeft(5, ' ') + "".ToString().PadRight(4, ' ') + "".ToString().PadRight(3, ' ') + "".ToString().PadRight(20, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(6, ' ') + ("FENNETIX Commis_"+ Month + Day).PadRight(20, ' ');
+                                        line += cbAccNo.Text.Replace(" ", "").Trim().PadRight(16, ' ') + "D" + commission.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ') + "".PadLeft(5, ' ') + "".PadRight(4, ' ') + "".PadRight(3, ' ') + "".PadRight(20, ' ') + "".PadRight(12, ' ') + "".PadRight(12, ' ') + "".PadRight(6, ' ') + ("FENNETIX Commis_"+ Month + Day).PadRight(20, ' ');
 
                                         line += Environment.NewLine;
 
-                                        // Added for Commiss.
-                                        line += dtdetails.Rows[0]["CommACNO"].ToString().PadRight(16, ' ') + "C" + comsn.ToString("0.00").PadLeft(17, ' ') + "".ToString().PadRight(10, ' ') + "".ToString().PadLeft(5, ' ') + "".ToString().PadRight(4, ' ') + "".ToString().PadRight(3, ' ') + "".ToString().PadRight(20, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(12, ' ') + "".ToString().PadRight(6, ' ') + (CUMMITEE + " Commis").ToString().PadRight(20, ' ');
-
-                                        line = line.ToString();
+                                        line += dtdetails.Rows[0]["CommACNO"].ToString().PadRight(16, ' ') + "C" + commission.ToString("0.00").PadLeft(17, ' ') + "".PadRight(10, ' ') + "".PadLeft(5, ' ') + "".PadRight(4, ' ') + "".PadRight(3, ' ') + "".PadRight(20, ' ') + "".PadRight(12, ' ') + "".PadRight(12, ' ') + "".PadRight(6, ' ') + (CUMMITEE + " Commis").PadRight(20, ' ');
 
                                         // The whole text is encrypted as one string, so the file
                                         // holds a single Base64 block rather than readable lines.
                                         // The report opens only after the write succeeds.
-                                        var encriptkey = Encrypt(line.ToString());                                      
-                                        stream.Write(encriptkey);
+                                        var encryptedText = Encrypt(line);
+                                        stream.Write(encryptedText);
 
                                         LoadReport(Cname, CUMMITEID);
                                         
@@ -390,7 +370,7 @@ namespace FENNETIX
                 // Set to form.
                 ViewFENNETIXReport frm = new ViewFENNETIXReport();
 
-                frm.LoadFENNETIXReport(company, cbAccNo.Text.ToString(), seccode);
+                frm.LoadFENNETIXReport(company, cbAccNo.Text, seccode);
 
                 frm.Show();
             }
@@ -404,9 +384,7 @@ namespace FENNETIX
         {
             try
             {
-                string query = "SELECT Acc_NO  FROM Debit_Account ";
-                DataTable dt = new DataTable();
-                dt = Common.SelectMultipleString(query);
+                DataTable dt = Common.SelectMultipleString("SELECT Acc_NO  FROM Debit_Account ");
                 cbAccNo.Items.Clear();
                 // The blank item stays only when there are no accounts. In that case the box has
                 // just index 0 and the button stays disabled.
@@ -417,8 +395,7 @@ namespace FENNETIX
                     cbAccNo.Items.Add("---Select Debit Accounts---");
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        string AccNo = string.Empty;
-                        AccNo = dt.Rows[i]["Acc_NO"].ToString();
+                        string AccNo = dt.Rows[i]["Acc_NO"].ToString();
 
                         cbAccNo.Items.Add(AccNo);
                     }
@@ -434,9 +411,7 @@ namespace FENNETIX
         {
             try
             {
-                string query = "SELECT CompanyName  FROM Company ";
-                DataTable dt = new DataTable();
-                dt = Common.SelectMultipleString(query);
+                DataTable dt = Common.SelectMultipleString("SELECT CompanyName  FROM Company ");
                 CompanyNames.Items.Clear();
                 // The same pattern as accounts applies. Stored "&#39" sequences are shown as
                 // apostrophes, and the click handler escapes them back for its query.
@@ -481,7 +456,7 @@ namespace FENNETIX
 
         // key genaration with key byte.
        
-        public static string Encrypt(string PWD)
+        public static string Encrypt(string text)
         {
             byte[] seedBytes = new byte[4];
             using (RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider())
@@ -489,22 +464,22 @@ namespace FENNETIX
                 rng.GetBytes(seedBytes);
             }
             // The suffix is a number from 0 to 999, taken from 4 random bytes.
-            String seed_time = (BitConverter.ToUInt32(seedBytes, 0) % 1000).ToString();
+            String seed = (BitConverter.ToUInt32(seedBytes, 0) % 1000).ToString();
 
-            string tmpSalt = "YOUR_ENCRYPTION_PASSWORD" + seed_time;
+            string offeredPassword = "YOUR_ENCRYPTION_PASSWORD" + seed;
             // The key is the one typed at the prompt; a cancelled or empty answer keeps the offered one.
-            string salt = Microsoft.VisualBasic.Interaction.InputBox("Key :", "FENNETIX", tmpSalt);
-            if (string.IsNullOrEmpty(salt))
+            string password = Microsoft.VisualBasic.Interaction.InputBox("Key :", "FENNETIX", offeredPassword);
+            if (string.IsNullOrEmpty(password))
             {
-                salt = tmpSalt;
+                password = offeredPassword;
             }
             // The text is encoded as UTF-16 little-endian. Decrypt must decode with the same
             // encoding.
-            byte[] bytesToBeEncrypted = Encoding.Unicode.GetBytes(PWD);
+            byte[] bytesToBeEncrypted = Encoding.Unicode.GetBytes(text);
 
             using (Aes aes = Aes.Create())
             {
-                Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(salt, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0A, 0x0B, 0x0C, 0x0D }); // Create salt byte.
+                Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(password, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0A, 0x0B, 0x0C, 0x0D }); // Create salt byte.
 
                 // random whole key with key and chiper.   
                 aes.Key = key.GetBytes(32); // KEY.
@@ -520,21 +495,21 @@ namespace FENNETIX
                         // Closing flushes the final padded block into ms before ToArray is read.
                         cs.Close();
                     }
-                    PWD = Convert.ToBase64String(ms.ToArray());
+                    text = Convert.ToBase64String(ms.ToArray());
                 }
             }
 
-            return PWD;
+            return text;
 
         }
-        // salt is the key that Encrypt used.
-        public static string Decrypt(string PWD, string salt)
+        // password is the key that Encrypt used.
+        public static string Decrypt(string text, string password)
         {
             // The input must be valid Base64 or this call throws.
-            byte[] bytesToBeDecrypted = Convert.FromBase64String(PWD);
+            byte[] bytesToBeDecrypted = Convert.FromBase64String(text);
             using (Aes aes = Aes.Create())
             {
-                Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(salt, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0A, 0x0B, 0x0C, 0x0D });
+                Rfc2898DeriveBytes key = new Rfc2898DeriveBytes(password, new byte[] { 0x01, 0x02, 0x03, 0x04, 0x05, 0x06, 0x07, 0x08, 0x09, 0x0A, 0x0B, 0x0C, 0x0D });
 
                 aes.Key = key.GetBytes(32); // set 32bytes for the AES-256 KEY
                 aes.IV = key.GetBytes(16); // set 16bytes of CBC IV
@@ -547,11 +522,11 @@ namespace FENNETIX
                         cs.Write(bytesToBeDecrypted, 0, bytesToBeDecrypted.Length);
                         cs.Close();
                     }
-                    PWD = Encoding.Unicode.GetString(ms.ToArray());
+                    text = Encoding.Unicode.GetString(ms.ToArray());
                 }
             }
 
-            return PWD;
+            return text;
 
         }
      
