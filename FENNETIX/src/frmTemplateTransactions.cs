@@ -21,7 +21,7 @@ namespace FENNETIX
         #endregion Constructor
 
         #region Define Variables
-        int indexRow = new int();
+        int indexRow;
         #endregion Define Variables
 
         #region Form-Events
@@ -29,7 +29,6 @@ namespace FENNETIX
         {
             try
             {
-                String FilterCondition = string.Empty;
                 LoadTempID();
                 LoadBank();
                 LoadBankCode();
@@ -124,8 +123,7 @@ namespace FENNETIX
             try
             {
                 String query = "SELECT *  FROM Templates Where TemplateStatus = 1 And TemplateType <> 'bulk'  ";
-                DataTable dtSts = new DataTable();
-                dtSts = Common.SelectMultipleString(query);
+                DataTable dtSts = Common.SelectMultipleString(query);
                 cboxTemplates.Items.Clear();
                 cboxTemplates.Items.Add("");
                 if (dtSts.Rows.Count > 0)
@@ -149,17 +147,16 @@ namespace FENNETIX
             try
             {
                 String query = "SELECT BCode,BName  FROM Banks  ";
-                DataTable dtCustomer = new DataTable();
-                dtCustomer = Common.SelectMultipleString(query);
+                DataTable dtStored = Common.SelectMultipleString(query);
 
                 DataTable dtBank = new DataTable();
                 dtBank.Columns.Add("BCode", typeof(string));
                 dtBank.Columns.Add("BName", typeof(string));
-                if (dtCustomer.Rows.Count > 0)
+                if (dtStored.Rows.Count > 0)
                 {
-                    for (int iIncCounter = 0; iIncCounter < dtCustomer.Rows.Count; iIncCounter++)
+                    for (int iIncCounter = 0; iIncCounter < dtStored.Rows.Count; iIncCounter++)
                     {
-                        dtBank.Rows.Add(dtCustomer.Rows[iIncCounter]["BCode"].ToString(), dtCustomer.Rows[iIncCounter]["BName"].ToString().Replace("&#39", "'"));
+                        dtBank.Rows.Add(dtStored.Rows[iIncCounter]["BCode"].ToString(), dtStored.Rows[iIncCounter]["BName"].ToString().Replace("&#39", "'"));
                     }
                 }
                 if (dtBank.Rows.Count > 0)
@@ -186,17 +183,16 @@ namespace FENNETIX
                 String strBank = cboxBank.SelectedValue.ToString();
 
                 String query = "SELECT BRCode, BRName  FROM Branches Where BCode = '" + strBank + "' Order by BRID";
-                DataTable dtCustomer = new DataTable();
-                dtCustomer = Common.SelectMultipleString(query);
+                DataTable dtStored = Common.SelectMultipleString(query);
 
                 DataTable dtBranch = new DataTable();
                 dtBranch.Columns.Add("BRCode", typeof(string));
                 dtBranch.Columns.Add("BRName", typeof(string));
-                if (dtCustomer.Rows.Count > 0)
+                if (dtStored.Rows.Count > 0)
                 {
-                    for (int iIncCounter = 0; iIncCounter < dtCustomer.Rows.Count; iIncCounter++)
+                    for (int iIncCounter = 0; iIncCounter < dtStored.Rows.Count; iIncCounter++)
                     {
-                        dtBranch.Rows.Add(dtCustomer.Rows[iIncCounter]["BRCode"].ToString(), dtCustomer.Rows[iIncCounter]["BRName"].ToString().Replace("&#39", "'"));
+                        dtBranch.Rows.Add(dtStored.Rows[iIncCounter]["BRCode"].ToString(), dtStored.Rows[iIncCounter]["BRName"].ToString().Replace("&#39", "'"));
                     }
                 }
 
@@ -235,10 +231,10 @@ namespace FENNETIX
         {
             try
             {
-                DataTable dtBankLoad = Common.SelectMultipleString("SELECT BRCode FROM Branches Where BRName = '" + Branchname.Replace("'", "&#39") + "' AND BCode = '" + BCode + "' Order by BRID");
+                DataTable dtBranchCode = Common.SelectMultipleString("SELECT BRCode FROM Branches Where BRName = '" + Branchname.Replace("'", "&#39") + "' AND BCode = '" + BCode + "' Order by BRID");
 
                 txtBRCode.Text = string.Empty;
-                txtBRCode.Text = dtBankLoad.Rows[0]["BRCode"].ToString();
+                txtBRCode.Text = dtBranchCode.Rows[0]["BRCode"].ToString();
             }
             catch (Exception ex)
             {
@@ -340,23 +336,11 @@ namespace FENNETIX
                 {
                     return;
                 }
-                strFilCondition = " = " + Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + cboxTemplates.Text.ToString().Replace("'", "&#39") + "'");
+                strFilCondition = " = " + Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + cboxTemplates.Text.Replace("'", "&#39") + "'");
 
-                string query = string.Empty;
-                DataTable dt = new DataTable();
                 dgvBBCodes.Rows.Clear();
 
-                dt.Columns.Add(new DataColumn("TemplID", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("RefNo", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("PayerName", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("ACNo", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("BCode", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("B_Name", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("BRCode", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("BR_Name", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("Amount", typeof(System.String)));
-                dt.Columns.Add(new DataColumn("Paticulars", typeof(System.String)));
-                dt = Common.SelectMultipleString("SELECT * FROM TemplateData Where TemplID " + strFilCondition + "  ORDER BY TemplDataID");
+                DataTable dt = Common.SelectMultipleString("SELECT * FROM TemplateData Where TemplID " + strFilCondition + "  ORDER BY TemplDataID");
                 
                 if (dt.Rows.Count > 0) 
                 {
@@ -408,29 +392,21 @@ namespace FENNETIX
         {
             try
             {
-                string query = string.Empty;
-
                 if (dgvBBCodes.Rows.Count > 0)
                 {
                     for (int iLop = 0; iLop < dgvBBCodes.Rows.Count; iLop++)
                     {
-                        int i_templID = Int32.Parse(dgvBBCodes.Rows[iLop].Cells["ID"].Value.ToString());
+                        int i_templDataID = Int32.Parse(dgvBBCodes.Rows[iLop].Cells["ID"].Value.ToString());
                         string strTemplName = dgvBBCodes.Rows[iLop].Cells["TemplName"].Value.ToString().Replace("'", "&#39");
                         string strTemplID = Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + strTemplName + "'");
-                        if (Common.SelectMultipleString("Select * from TemplateData Where TemplDataID = " + i_templID.ToString() + " And TemplID = " + strTemplID + " ").Rows.Count > 0)
+                        if (Common.SelectMultipleString("Select * from TemplateData Where TemplDataID = " + i_templDataID.ToString() + " And TemplID = " + strTemplID + " ").Rows.Count > 0)
                         {
-                            string strTemplName2 = dgvBBCodes.Rows[iLop].Cells["TemplName"].Value.ToString().Replace("'", "&#39");
-                            string strTemplID2 = Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + strTemplName2 + "'");
-
-                            Common.ExecuteStatement("Update TemplateData SET TemplDataID = " + Int32.Parse(dgvBBCodes.Rows[iLop].Cells["ID"].Value.ToString()).ToString() + ", TemplID = " + Int32.Parse(strTemplID2).ToString() + ", RefNo = '" + dgvBBCodes.Rows[iLop].Cells["RefNo"].Value.ToString().Replace("'", "''") + "', PayeeName = '" + dgvBBCodes.Rows[iLop].Cells["PayerName"].Value.ToString().Replace("'", "&#39") + "',AccNo = '" + dgvBBCodes.Rows[iLop].Cells["AccNo"].Value.ToString().Replace("'", "''") + "',BRCode ='" + dgvBBCodes.Rows[iLop].Cells["BRCode"].Value.ToString().Replace("'", "''") + "',BR_Name ='" + dgvBBCodes.Rows[iLop].Cells["BR_Name"].Value.ToString().Replace("'", "&#39") + "',BCode='" + dgvBBCodes.Rows[iLop].Cells["BCode"].Value.ToString().Replace("'", "''") + "',B_Name='" + dgvBBCodes.Rows[iLop].Cells["B_Name"].Value.ToString().Replace("'", "&#39") + "',Amount ='" + dgvBBCodes.Rows[iLop].Cells["Amount"].Value.ToString().Replace("'", "''") + "', Paticulars ='" + dgvBBCodes.Rows[iLop].Cells["Paticulars"].Value.ToString().Replace("'", "&#39") + "' Where TemplDataID = " + i_templID.ToString() + " And TemplID = " + strTemplID);
+                            Common.ExecuteStatement("Update TemplateData SET TemplDataID = " + i_templDataID.ToString() + ", TemplID = " + Int32.Parse(strTemplID).ToString() + ", RefNo = '" + dgvBBCodes.Rows[iLop].Cells["RefNo"].Value.ToString().Replace("'", "''") + "', PayeeName = '" + dgvBBCodes.Rows[iLop].Cells["PayerName"].Value.ToString().Replace("'", "&#39") + "',AccNo = '" + dgvBBCodes.Rows[iLop].Cells["AccNo"].Value.ToString().Replace("'", "''") + "',BRCode ='" + dgvBBCodes.Rows[iLop].Cells["BRCode"].Value.ToString().Replace("'", "''") + "',BR_Name ='" + dgvBBCodes.Rows[iLop].Cells["BR_Name"].Value.ToString().Replace("'", "&#39") + "',BCode='" + dgvBBCodes.Rows[iLop].Cells["BCode"].Value.ToString().Replace("'", "''") + "',B_Name='" + dgvBBCodes.Rows[iLop].Cells["B_Name"].Value.ToString().Replace("'", "&#39") + "',Amount ='" + dgvBBCodes.Rows[iLop].Cells["Amount"].Value.ToString().Replace("'", "''") + "', Paticulars ='" + dgvBBCodes.Rows[iLop].Cells["Paticulars"].Value.ToString().Replace("'", "&#39") + "' Where TemplDataID = " + i_templDataID.ToString() + " And TemplID = " + strTemplID);
 
                         }
                         else
                         {
-                            string strTemplName2 = dgvBBCodes.Rows[iLop].Cells["TemplName"].Value.ToString().Replace("'", "&#39");
-                            string strTemplID2 = Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + strTemplName2 + "'");
-
-                            Common.ExecuteStatement("INSERT INTO TemplateData (TemplDataID,TemplID, RefNo, PayeeName,AccNo,BRCode,BR_Name,BCode,B_Name,Amount,Paticulars) VALUES (" + Int32.Parse(dgvBBCodes.Rows[iLop].Cells["ID"].Value.ToString()).ToString() + "," + Int32.Parse(strTemplID2).ToString() + ", '" + dgvBBCodes.Rows[iLop].Cells["RefNo"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["PayerName"].Value.ToString().Replace("'", "&#39") + "', '" + dgvBBCodes.Rows[iLop].Cells["AccNo"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["BRCode"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["BR_Name"].Value.ToString().Replace("'", "&#39") + "', '" + dgvBBCodes.Rows[iLop].Cells["BCode"].Value.ToString().Replace("'", "''") + "','" + dgvBBCodes.Rows[iLop].Cells["B_Name"].Value.ToString().Replace("'", "&#39") + "','" + dgvBBCodes.Rows[iLop].Cells["Amount"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["Paticulars"].Value.ToString().Replace("'", "&#39") + "');");
+                            Common.ExecuteStatement("INSERT INTO TemplateData (TemplDataID,TemplID, RefNo, PayeeName,AccNo,BRCode,BR_Name,BCode,B_Name,Amount,Paticulars) VALUES (" + i_templDataID.ToString() + "," + Int32.Parse(strTemplID).ToString() + ", '" + dgvBBCodes.Rows[iLop].Cells["RefNo"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["PayerName"].Value.ToString().Replace("'", "&#39") + "', '" + dgvBBCodes.Rows[iLop].Cells["AccNo"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["BRCode"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["BR_Name"].Value.ToString().Replace("'", "&#39") + "', '" + dgvBBCodes.Rows[iLop].Cells["BCode"].Value.ToString().Replace("'", "''") + "','" + dgvBBCodes.Rows[iLop].Cells["B_Name"].Value.ToString().Replace("'", "&#39") + "','" + dgvBBCodes.Rows[iLop].Cells["Amount"].Value.ToString().Replace("'", "''") + "', '" + dgvBBCodes.Rows[iLop].Cells["Paticulars"].Value.ToString().Replace("'", "&#39") + "');");
                         }
                     }
                     MessageBox.Show("Template transaction has been saved successfully.", "FENNETIX [10233]", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -548,7 +524,7 @@ namespace FENNETIX
         {
             try
             {
-                string strTemplName = cboxTemplates.Text.ToString().Replace("&#39", "'");
+                string strTemplName = cboxTemplates.Text.Replace("&#39", "'");
                 if (checkBox1.Checked == true)
                 {
                     if (string.IsNullOrEmpty(strTemplName) || strTemplName == "---Select Template---" || cboxTemplates.SelectedIndex <= 0)
@@ -580,7 +556,7 @@ namespace FENNETIX
                     // For above excel 97-2003 version
                     string ConString2 = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR={1};IMEX=1\"";
                     // for above excel 2007 version
-                    string Extension = Path.GetExtension(filepath.ToString()).ToLowerInvariant();
+                    string Extension = Path.GetExtension(filepath).ToLowerInvariant();
                     string head = "NO";
                     string ConStr = string.Empty;
                     switch (Extension)
@@ -601,10 +577,10 @@ namespace FENNETIX
                             comm.Connection = conn;
                             conn.Open();
                             DataTable dtExcelSheet = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                            int typesReport = Convert.ToInt32(txtSheetNo.Text);
+                            int sheetNo = Convert.ToInt32(txtSheetNo.Text);
                             try
                             {
-                                sheetName = dtExcelSheet.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[typesReport - 1]["TABLE_NAME"].ToString();
+                                sheetName = dtExcelSheet.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[sheetNo - 1]["TABLE_NAME"].ToString();
                             }
                             catch (Exception ex)
                             {
@@ -642,13 +618,12 @@ namespace FENNETIX
                     string strUnitAmount = "0";
                     string strPaticulars = string.Empty;
 
-                    string query = string.Empty;
                     int validRow = 0;
                     if (dtExcelData.Rows.Count > 0)
                     {
                         if (cboxTemplates.SelectedIndex > 0)
                         {
-                            strTemplName = cboxTemplates.Text.ToString().Trim();
+                            strTemplName = cboxTemplates.Text.Trim();
                         }
                         else
                         {
@@ -693,9 +668,8 @@ namespace FENNETIX
                                 // check ref no alredy exists if yes, stop process
                                 foreach (System.Windows.Forms.DataGridViewRow row in dgvBBCodes.Rows)
                                 {
-                                    string Refn0 = row.Cells[2].Value.ToString();
-                                    string templID = row.Cells[0].Value.ToString();
-                                    if (strRefNO == Refn0)
+                                    string rowRefNo = row.Cells[2].Value.ToString();
+                                    if (strRefNO == rowRefNo)
                                     {
                                         MessageBox.Show("Added Ref. No Already exists, please check and upload again..!!", "FENNETIX [10245]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         return;
@@ -727,8 +701,8 @@ namespace FENNETIX
                     string strRefNo = txtRefNo.Text.Trim();
                     string strPayee = txtPayee.Text.Trim();
                     string strACNo = txtACNo.Text.Trim();
-                    string strBank = cboxBank.Text.ToString();
-                    string strBranch = cboxBranch.Text.ToString();
+                    string strBank = cboxBank.Text;
+                    string strBranch = cboxBranch.Text;
                     string strBRCode = txtBRCode.Text.Trim();
                     string strBCode = txtBCode.Text.Trim();
                     string strAmt = txtAmount.Text.Trim();
@@ -782,9 +756,9 @@ namespace FENNETIX
                     {
                         foreach (System.Windows.Forms.DataGridViewRow row in dgvBBCodes.Rows)
                         {
-                            string Refn0 = row.Cells[2].Value.ToString();
-                            string templID = row.Cells[0].Value.ToString();
-                            if (txtRefNo.Text.ToString() == Refn0 && (btnAdd.Text != "Update" || indexRow != (Int32.Parse(templID) - 1)))
+                            string rowRefNo = row.Cells[2].Value.ToString();
+                            string rowID = row.Cells[0].Value.ToString();
+                            if (txtRefNo.Text == rowRefNo && (btnAdd.Text != "Update" || indexRow != (Int32.Parse(rowID) - 1)))
                             {
                                 MessageBox.Show("Added Ref. No Already exists, please check and upload again..!!", "FENNETIX [10255]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
@@ -793,17 +767,17 @@ namespace FENNETIX
 
                         if (btnAdd.Text == "Update")
                         {
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[0].Value = indexRow + 1;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[1].Value = strTemplName;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[2].Value = strRefNo;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[3].Value = strPayee;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[4].Value = strACNo;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[5].Value = strBCode;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[6].Value = strBank;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[7].Value = strBRCode;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[8].Value = strBranch;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[9].Value = strAmt;
-                            dgvBBCodes.Rows[Convert.ToInt32(indexRow)].Cells[10].Value = strParti;
+                            dgvBBCodes.Rows[indexRow].Cells[0].Value = indexRow + 1;
+                            dgvBBCodes.Rows[indexRow].Cells[1].Value = strTemplName;
+                            dgvBBCodes.Rows[indexRow].Cells[2].Value = strRefNo;
+                            dgvBBCodes.Rows[indexRow].Cells[3].Value = strPayee;
+                            dgvBBCodes.Rows[indexRow].Cells[4].Value = strACNo;
+                            dgvBBCodes.Rows[indexRow].Cells[5].Value = strBCode;
+                            dgvBBCodes.Rows[indexRow].Cells[6].Value = strBank;
+                            dgvBBCodes.Rows[indexRow].Cells[7].Value = strBRCode;
+                            dgvBBCodes.Rows[indexRow].Cells[8].Value = strBranch;
+                            dgvBBCodes.Rows[indexRow].Cells[9].Value = strAmt;
+                            dgvBBCodes.Rows[indexRow].Cells[10].Value = strParti;
                         }
                         else
                         {
@@ -839,9 +813,8 @@ namespace FENNETIX
                     {
                         int index = e.RowIndex;
                         DataGridViewRow row = dgvBBCodes.Rows[index];
-                        string n = Convert.ToString(row.Cells["ID"].Value);
                         string RefnoNo = Convert.ToString(row.Cells["RefNo"].Value).Replace("'", "''");
-                        string templName = Convert.ToString(row.Cells["TemplName"].Value.ToString().Replace("'", "&#39"));
+                        string templName = row.Cells["TemplName"].Value.ToString().Replace("'", "&#39");
                         string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName = '" + templName + "'");
 
                         if (Common.SelectMultipleString("Select * From TemplateData Where TemplID = " + TemplID + " And RefNo = '" + RefnoNo + "'").Rows.Count > 0)
@@ -895,13 +868,8 @@ namespace FENNETIX
                         int index = e.RowIndex;
                         dgvBBCodes.Rows[index].Selected = true;
 
-                        string n = dgvBBCodes.Rows[e.RowIndex].Cells[0].Value.ToString();
                         string templName = dgvBBCodes.Rows[e.RowIndex].Cells[1].Value.ToString();
-                        cboxTemplates.Text = templName.ToString().Replace("&#39", "'");
-                        string abc = templName.ToString().Replace("'", "&#39");
-                        String strTemplID = Common.SelectSingleString("Select TemplID from Templates Where TemplName = '" + abc + "'");
-
-                        string strQuery = "SELECT TemplID , RefNo ,PayeeName ,AccNo ,BRCode, BR_Name,BCode,B_Name,Amount,Paticulars FROM TemplateData WHERE TemplID = '" + strTemplID.ToString().Replace("'", "&#39") + "' And TemplDataID = '" + n + "'";
+                        cboxTemplates.Text = templName.Replace("&#39", "'");
 
                         txtRefNo.Text = string.Empty;
                         txtRefNo.Text = dgvBBCodes.Rows[e.RowIndex].Cells[2].Value.ToString();
@@ -928,8 +896,6 @@ namespace FENNETIX
                         btnSave.Enabled = false;
 
                         indexRow = e.RowIndex;
-
-                        DataGridViewRow row = dgvBBCodes.Rows[indexRow];
                     }
                 }
             }
@@ -970,7 +936,6 @@ namespace FENNETIX
 
         private void SaveOldData()
         {
-            string query = string.Empty;
             try
             {
                 if (dgvBBCodes.Rows.Count > 0)
