@@ -50,8 +50,7 @@ namespace FENNETIX
             try
             {
                 string selquery = "SELECT TemplName  FROM Templates Where TemplateStatus = 1 ";
-                DataTable dt = new DataTable();
-                dt = Common.SelectMultipleString(selquery);
+                DataTable dt = Common.SelectMultipleString(selquery);
                 cboxTransType.Items.Clear();
                 cboxTransType.Items.Add("");
                 if (dt.Rows.Count > 0)
@@ -282,37 +281,23 @@ namespace FENNETIX
                 string ext = Path.GetExtension(filepath);
 
 
-                string Template = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.ToString().Replace("'", "&#39") + "' ");
-                string selquery = "Select * From [Parameters] Where TemplID = " + Template + "  ";
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = Common.SelectMultipleString(selquery);
+                string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.Replace("'", "&#39") + "' ");
+                string selquery = "Select * From [Parameters] Where TemplID = " + TemplID + "  ";
+                System.Data.DataTable dt = Common.SelectMultipleString(selquery);
                 if (dt.Rows.Count > 0)
                 {
-                    string namestrlen = string.Empty;
-                    string nameendlen = string.Empty;
-                    string accstrlen = string.Empty;
-                    string accendlen = string.Empty;
-                    string bcodestrlen = string.Empty;
-                    string bcodeendlen = string.Empty;
-                    string brcodestrlen = string.Empty;
-                    string brcodeendlen = string.Empty;
-                    string amtstrlen = string.Empty;
-                    string amtendlen = string.Empty;
-                    string paticstrlen = string.Empty;
-                    string paticendlen = string.Empty;
-
-                    namestrlen = dt.Rows[0]["CharLeng_Name_From_Text"].ToString();
-                    nameendlen = dt.Rows[0]["CharLeng_Name_To_Text"].ToString();
-                    accstrlen = dt.Rows[0]["CharLeng_ACNo_From_Text"].ToString();
-                    accendlen = dt.Rows[0]["CharLeng_ACNo_To_Text"].ToString();
-                    bcodestrlen = dt.Rows[0]["CharLeng_BCode_From_Text"].ToString();
-                    bcodeendlen = dt.Rows[0]["CharLeng_BCode_To_Text"].ToString();
-                    brcodestrlen = dt.Rows[0]["CharLeng_BRCode_From_Text"].ToString();
-                    brcodeendlen = dt.Rows[0]["CharLeng_BRCode_To_Text"].ToString();
-                    amtstrlen = dt.Rows[0]["CharLeng_Amt_From_Text"].ToString();
-                    amtendlen = dt.Rows[0]["CharLeng_Amt_To_Text"].ToString();
-                    paticstrlen = dt.Rows[0]["CharLeng_Paticulars_From_Text"].ToString();
-                    paticendlen = dt.Rows[0]["CharLeng_Paticulars_To_Text"].ToString();
+                    string namestrlen = dt.Rows[0]["CharLeng_Name_From_Text"].ToString();
+                    string nameendlen = dt.Rows[0]["CharLeng_Name_To_Text"].ToString();
+                    string accstrlen = dt.Rows[0]["CharLeng_ACNo_From_Text"].ToString();
+                    string accendlen = dt.Rows[0]["CharLeng_ACNo_To_Text"].ToString();
+                    string bcodestrlen = dt.Rows[0]["CharLeng_BCode_From_Text"].ToString();
+                    string bcodeendlen = dt.Rows[0]["CharLeng_BCode_To_Text"].ToString();
+                    string brcodestrlen = dt.Rows[0]["CharLeng_BRCode_From_Text"].ToString();
+                    string brcodeendlen = dt.Rows[0]["CharLeng_BRCode_To_Text"].ToString();
+                    string amtstrlen = dt.Rows[0]["CharLeng_Amt_From_Text"].ToString();
+                    string amtendlen = dt.Rows[0]["CharLeng_Amt_To_Text"].ToString();
+                    string paticstrlen = dt.Rows[0]["CharLeng_Paticulars_From_Text"].ToString();
+                    string paticendlen = dt.Rows[0]["CharLeng_Paticulars_To_Text"].ToString();
 
                     if (!string.IsNullOrEmpty(namestrlen) && Convert.ToInt32(namestrlen) == 0)
                     {
@@ -402,9 +387,8 @@ namespace FENNETIX
                         paticendlen = "0";
                     }
 
-                    System.Data.DataTable dtTemp = new System.Data.DataTable();
-                        dtTemp = ReadTextFile(filepath, ext, namestrlen, nameendlen, accstrlen,
-                            accendlen, bcodestrlen, bcodeendlen, brcodestrlen, brcodeendlen, amtstrlen, amtendlen, paticstrlen, paticendlen);                    
+                    System.Data.DataTable dtTemp = ReadTextFile(filepath, ext, namestrlen, nameendlen, accstrlen,
+                        accendlen, bcodestrlen, bcodeendlen, brcodestrlen, brcodeendlen, amtstrlen, amtendlen, paticstrlen, paticendlen);
                     if (dtTemp == null)
                     {
                         return;
@@ -433,7 +417,7 @@ namespace FENNETIX
                             string Paticulars = string.Empty;
                             if (Convert.ToInt32(paticendlen) == 0 || Convert.ToInt32(paticstrlen) == 0)
                             {
-                                Paticulars = Common.SelectSingleString("SELECT Remarks FROM Templates Where TemplID=" + Template + ";");
+                                Paticulars = Common.SelectSingleString("SELECT Remarks FROM Templates Where TemplID=" + TemplID + ";");
                             }
                             else
                             {
@@ -444,7 +428,7 @@ namespace FENNETIX
                             maintable.Rows.Add(j + 1, Name, ACNO, BCode, BrCode, Amount, Paticulars);
 
                         }
-                        InsertExcelFileToDB(maintable, ext, cboxTransType.Text.ToString().Replace("'", "&#39"), txtComments.Text.ToString().Replace("'","&#39"));
+                        InsertExcelFileToDB(maintable, ext, cboxTransType.Text.Replace("'", "&#39"), txtComments.Text.Replace("'","&#39"));
                     }
                     else
                     {
@@ -481,10 +465,9 @@ namespace FENNETIX
             {
                 decimal AmountTotal = 0;
                 string CommisionValue = string.Empty;
-                string Template = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text + "' ");
-                string selquery = "Select * From [Parameters] Where TemplID = " + Template + "  ";
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = Common.SelectMultipleString(selquery);
+                string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text + "' ");
+                string selquery = "Select * From [Parameters] Where TemplID = " + TemplID + "  ";
+                System.Data.DataTable dt = Common.SelectMultipleString(selquery);
                 if (dt.Rows.Count > 0)
                 {
                     if (maintable.Rows.Count > 0)
@@ -510,7 +493,7 @@ namespace FENNETIX
                     string CommPer = dt.Rows[0]["ComsnPercentage"].ToString();
                     string CommVal = CommisionValue;
 
-                    Common.ExecuteStatement("INSERT INTO UploadGenCommFile (ID,TemplID, SlipCode, DefaultAccNo, CommAccNo,OrgBranch,OrgCustomer,AccType,CommType,CommPer,CommVal) VALUES ((select IFNULL(MAX(ID) + 1,1) from UploadGenCommFile), " + Template + ", '" + SlipCode + "', '" + DefaultAccNo + "', '" + CommAccNo + "', '" + OrgBranch + "', '" + OrgCustomer + "', '" + AccType + "', '" + ComsnType + "', " + CommPer + ", '" + CommVal + "' );");
+                    Common.ExecuteStatement("INSERT INTO UploadGenCommFile (ID,TemplID, SlipCode, DefaultAccNo, CommAccNo,OrgBranch,OrgCustomer,AccType,CommType,CommPer,CommVal) VALUES ((select IFNULL(MAX(ID) + 1,1) from UploadGenCommFile), " + TemplID + ", '" + SlipCode + "', '" + DefaultAccNo + "', '" + CommAccNo + "', '" + OrgBranch + "', '" + OrgCustomer + "', '" + AccType + "', '" + ComsnType + "', " + CommPer + ", '" + CommVal + "' );");
                     MessageBox.Show("Uploded successfully.", "FENNETIX [10296]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     lblCount.ForeColor = Color.Red;
                     lblCount.Text = "";
@@ -535,21 +518,14 @@ namespace FENNETIX
 
             //Lines the array, maintain lines Text
             string[] lineOfText = File.ReadAllLines(txtTextFilePath.Text);
-            string[] originalText = lineOfText;
-            string joinall = string.Join("", originalText);
+            string joinall = string.Join("", lineOfText);
 
             if (lineOfText.Length != 0)
             {
-                string[] strHeaderTemp = null;
-                strHeaderTemp = new string[2];
+                string[] strHeaderTemp = new string[2];
 
-                string nameheadsubs;
-                nameheadsubs = SplitByLenght(joinall, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].ToString();
-                strHeaderTemp[0] = nameheadsubs.Trim();
-
-                string amtheadsubs;
-                amtheadsubs = SplitByLenght(joinall, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].ToString();
-                strHeaderTemp[1] = amtheadsubs.Trim();
+                strHeaderTemp[0] = SplitByLenght(joinall, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].Trim();
+                strHeaderTemp[1] = SplitByLenght(joinall, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].Trim();
 
                 arrCon = strHeaderTemp;
                 foreach (string headerText in arrCon)
@@ -562,19 +538,13 @@ namespace FENNETIX
                 if (!String.IsNullOrEmpty(lineOfText[lineCount]))
                 {
                     DataRow dr = dt.NewRow();
-                    string[] strTemp = null;
-                    strTemp = new string[2];
+                    string[] strTemp = new string[2];
 
                     string[] strRow = lineOfText[lineCount].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                     string joinall3 = string.Join("", strRow);
 
-                    string nameheadsubs;
-                    nameheadsubs = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].ToString();
-                    strTemp[0] = nameheadsubs.Trim();
-
-                    string amtheadsubs;
-                    amtheadsubs = SplitByLenght(joinall3, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].ToString();
-                    strTemp[1] = amtheadsubs.Trim();
+                    strTemp[0] = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].Trim();
+                    strTemp[1] = SplitByLenght(joinall3, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].Trim();
 
                     for (int i = 0; i < strTemp.Length && i < arrCon.Length; i++)
                         dr[i] = strTemp[i];
@@ -598,39 +568,21 @@ namespace FENNETIX
 
                 //Lines the array, maintain lines Text
                 string[] lineOfText = File.ReadAllLines(txtTextFilePath.Text);
-                string[] originalText = lineOfText;
-                string joinall = string.Join("", originalText);
+                string joinall = string.Join("", lineOfText);
 
                 if (lineOfText.Length != 0)
                 {
-                    string[] strHeaderTemp = null;
-                    strHeaderTemp = new string[6];
+                    string[] strHeaderTemp = new string[6];
 
-                    string nameheadsubs;
-                    nameheadsubs = SplitByLenght(joinall, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].ToString();
-                    strHeaderTemp[0] = nameheadsubs.Trim();
-                    
-                    string accheadsubs;
-                    accheadsubs = SplitByLenght(joinall, Convert.ToInt32(accendlen) - Convert.ToInt32(accstrlen) + 1, Convert.ToInt32(accstrlen) - 1)[0].ToString();
-                    strHeaderTemp[1] = accheadsubs.Trim();
-
-                    string bcodeheadsubs;
-                    bcodeheadsubs = SplitByLenght(joinall, Convert.ToInt32(bcodeendlen) - Convert.ToInt32(bcodestrlen) + 1, Convert.ToInt32(bcodestrlen) - 1)[0].ToString();
-                    strHeaderTemp[2] = bcodeheadsubs.Trim();
-
-                    string brcodeheadsubs;
-                    brcodeheadsubs = SplitByLenght(joinall, Convert.ToInt32(brcodeendlen) - Convert.ToInt32(brcodestrlen) + 1, Convert.ToInt32(brcodestrlen) - 1)[0].ToString();
-                    strHeaderTemp[3] = brcodeheadsubs.Trim();
-
-                    string amtheadsubs;
-                    amtheadsubs = SplitByLenght(joinall, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].ToString();
-                    strHeaderTemp[4] = amtheadsubs.Trim();
+                    strHeaderTemp[0] = SplitByLenght(joinall, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].Trim();
+                    strHeaderTemp[1] = SplitByLenght(joinall, Convert.ToInt32(accendlen) - Convert.ToInt32(accstrlen) + 1, Convert.ToInt32(accstrlen) - 1)[0].Trim();
+                    strHeaderTemp[2] = SplitByLenght(joinall, Convert.ToInt32(bcodeendlen) - Convert.ToInt32(bcodestrlen) + 1, Convert.ToInt32(bcodestrlen) - 1)[0].Trim();
+                    strHeaderTemp[3] = SplitByLenght(joinall, Convert.ToInt32(brcodeendlen) - Convert.ToInt32(brcodestrlen) + 1, Convert.ToInt32(brcodestrlen) - 1)[0].Trim();
+                    strHeaderTemp[4] = SplitByLenght(joinall, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].Trim();
 
                     if (Convert.ToInt32(paticularsendlen) != 0 && Convert.ToInt32(paticularsstrlen) != 0)
                     {
-                        string paticheadsubs;
-                        paticheadsubs = SplitByLenght(joinall, Convert.ToInt32(paticularsendlen) - Convert.ToInt32(paticularsstrlen) + 1, Convert.ToInt32(paticularsstrlen) - 1)[0].ToString();
-                        strHeaderTemp[5] = paticheadsubs.Trim();
+                        strHeaderTemp[5] = SplitByLenght(joinall, Convert.ToInt32(paticularsendlen) - Convert.ToInt32(paticularsstrlen) + 1, Convert.ToInt32(paticularsstrlen) - 1)[0].Trim();
                     }
                     else
                     {
@@ -648,37 +600,20 @@ namespace FENNETIX
                     if (!String.IsNullOrEmpty(lineOfText[lineCount]))
                     {
                         DataRow dr = dt.NewRow();
-                        string[] strTemp = null;
-                        strTemp = new string[6];
+                        string[] strTemp = new string[6];
 
                         string[] strRow = lineOfText[lineCount].Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
                         string joinall3 = string.Join("", strRow);
 
-                        string nameheadsubs;
-                        nameheadsubs = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].ToString();
-                        strTemp[0] = nameheadsubs.Trim();
-
-                        string accheadsubs;
-                        accheadsubs = SplitByLenght(joinall3, Convert.ToInt32(accendlen) - Convert.ToInt32(accstrlen) + 1, Convert.ToInt32(accstrlen) - 1)[0].ToString();
-                        strTemp[1] = accheadsubs.Trim();
-
-                        string bcodeheadsubs;
-                        bcodeheadsubs = SplitByLenght(joinall3, Convert.ToInt32(bcodeendlen) - Convert.ToInt32(bcodestrlen) + 1, Convert.ToInt32(bcodestrlen) - 1)[0].ToString();
-                        strTemp[2] = bcodeheadsubs.Trim();
-
-                        string brcodeheadsubs;
-                        brcodeheadsubs = SplitByLenght(joinall3, Convert.ToInt32(brcodeendlen) - Convert.ToInt32(brcodestrlen) + 1, Convert.ToInt32(brcodestrlen) - 1)[0].ToString();
-                        strTemp[3] = brcodeheadsubs.Trim();
-
-                        string amtheadsubs;
-                        amtheadsubs = SplitByLenght(joinall3, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].ToString();
-                        strTemp[4] = amtheadsubs.Trim();
+                        strTemp[0] = SplitByLenght(joinall3, Convert.ToInt32(nameendlen) - Convert.ToInt32(namestrlen) + 1, Convert.ToInt32(namestrlen) - 1)[0].Trim();
+                        strTemp[1] = SplitByLenght(joinall3, Convert.ToInt32(accendlen) - Convert.ToInt32(accstrlen) + 1, Convert.ToInt32(accstrlen) - 1)[0].Trim();
+                        strTemp[2] = SplitByLenght(joinall3, Convert.ToInt32(bcodeendlen) - Convert.ToInt32(bcodestrlen) + 1, Convert.ToInt32(bcodestrlen) - 1)[0].Trim();
+                        strTemp[3] = SplitByLenght(joinall3, Convert.ToInt32(brcodeendlen) - Convert.ToInt32(brcodestrlen) + 1, Convert.ToInt32(brcodestrlen) - 1)[0].Trim();
+                        strTemp[4] = SplitByLenght(joinall3, Convert.ToInt32(amtendlen) - Convert.ToInt32(amtstrlen) + 1, Convert.ToInt32(amtstrlen) - 1)[0].Trim();
 
                         if (Convert.ToInt32(paticularsendlen) != 0 && Convert.ToInt32(paticularsstrlen) != 0)
                         {
-                            string paticheadsubs;
-                            paticheadsubs = SplitByLenght(joinall3, Convert.ToInt32(paticularsendlen) - Convert.ToInt32(paticularsstrlen) + 1, Convert.ToInt32(paticularsstrlen) - 1)[0].ToString();
-                            strTemp[5] = paticheadsubs.Trim();
+                            strTemp[5] = SplitByLenght(joinall3, Convert.ToInt32(paticularsendlen) - Convert.ToInt32(paticularsstrlen) + 1, Convert.ToInt32(paticularsstrlen) - 1)[0].Trim();
                         }
                         else
                         {
@@ -702,16 +637,15 @@ namespace FENNETIX
             }
         }
         
-        private void InsertTextFileToDB(DataTable table, string extension, string Template ,string comments)
+        private void InsertTextFileToDB(DataTable table, string extension, string TemplName ,string comments)
         {
             try
             {
-                string Templateid = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + EscapeSqlValue(Template) + "' ");
+                string Templateid = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + EscapeSqlValue(TemplName) + "' ");
                 if (table.Rows.Count > 0)
                 {
                     string selquery1 = "Select * From UploadFile ";
-                    System.Data.DataTable dt1 = new System.Data.DataTable();
-                    dt1 = Common.SelectMultipleString(selquery1);
+                    System.Data.DataTable dt1 = Common.SelectMultipleString(selquery1);
                     if (dt1.Rows.Count > 0)
                     {
                         DialogResult dret = MessageBox.Show(dt1.Rows.Count.ToString() + " Payments already made.....Do you want to clear all payments?", "FENNETIX [10299]", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
@@ -1178,7 +1112,7 @@ namespace FENNETIX
             {
                 if (cboxTransType.SelectedIndex > 0)
                 {
-                    if (Common.SelectSingleString("Select TemplateType From Templates Where TemplName= '" + cboxTransType.Text.ToString().Replace("'", "&#39") + "' ") == "bulk")
+                    if (Common.SelectSingleString("Select TemplateType From Templates Where TemplName= '" + cboxTransType.Text.Replace("'", "&#39") + "' ") == "bulk")
                     {
                         uploadbulkData();
                     }
@@ -1209,10 +1143,9 @@ namespace FENNETIX
             {
                 decimal AmountTotal = 0;
                 string CommisionValue = string.Empty;
-                string Template = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text + "' ");
-                string selquery = "Select * From [Parameters] Where TemplID = " + Template + "  ";
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = Common.SelectMultipleString(selquery);
+                string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text + "' ");
+                string selquery = "Select * From [Parameters] Where TemplID = " + TemplID + "  ";
+                System.Data.DataTable dt = Common.SelectMultipleString(selquery);
                 if (dt.Rows.Count > 0)
                 {
                     if (maintable.Rows.Count > 0)
@@ -1238,7 +1171,7 @@ namespace FENNETIX
                     string CommPer = dt.Rows[0]["ComsnPercentage"].ToString();
                     string CommVal = CommisionValue;
                     int UploadID = Common.SelectSingleInteger("select (MAX(ID) + 1) from UploadGenCommFile");
-                    Common.ExecuteStatement("INSERT INTO UploadGenCommFile (ID,TemplID, SlipCode, DefaultAccNo, CommAccNo,OrgBranch,OrgCustomer,AccType,CommType,CommPer,CommVal) VALUES (" + UploadID+", " + Template + ", '" + SlipCode + "', '" + DefaultAccNo + "', '" + CommAccNo + "', '" + OrgBranch + "', '" + OrgCustomer + "', '" + AccType + "', '" + ComsnType + "', " + CommPer + ", '" + CommVal + "' );");
+                    Common.ExecuteStatement("INSERT INTO UploadGenCommFile (ID,TemplID, SlipCode, DefaultAccNo, CommAccNo,OrgBranch,OrgCustomer,AccType,CommType,CommPer,CommVal) VALUES (" + UploadID+", " + TemplID + ", '" + SlipCode + "', '" + DefaultAccNo + "', '" + CommAccNo + "', '" + OrgBranch + "', '" + OrgCustomer + "', '" + AccType + "', '" + ComsnType + "', " + CommPer + ", '" + CommVal + "' );");
                     MessageBox.Show("Uploded Successfully.", "FENNETIX [10324]", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     lblCount.ForeColor = Color.Red;
                     lblCount.Text = "";
@@ -1272,10 +1205,9 @@ namespace FENNETIX
                 maintable.Columns.Add("Amount", typeof(string));
                 maintable.Columns.Add("Paticulars", typeof(string));
 
-                string Template = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.ToString().Replace("'", "&#39") + "' ");
-                string selquery = "SELECT ColNum_Name_Excel, ColNum_ACNo_Excel,ColNum_BCode_Excel,ColNum_BRCode_Excel,ColNum_Amt_Excel, ColNum_Paticulars_Excel FROM [Parameters] Where TemplID = " + Template + "";
-                System.Data.DataTable dt = new System.Data.DataTable();
-                dt = Common.SelectMultipleString(selquery);
+                string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.Replace("'", "&#39") + "' ");
+                string selquery = "SELECT ColNum_Name_Excel, ColNum_ACNo_Excel,ColNum_BCode_Excel,ColNum_BRCode_Excel,ColNum_Amt_Excel, ColNum_Paticulars_Excel FROM [Parameters] Where TemplID = " + TemplID + "";
+                System.Data.DataTable dt = Common.SelectMultipleString(selquery);
                 string filepath = txtExcelFilePath.Text;
                 string ext = Path.GetExtension(filepath);
                 int sheetno = 1;
@@ -1297,8 +1229,7 @@ namespace FENNETIX
 
                 if (dt.Rows.Count > 0)
                 {
-                    System.Data.DataTable dtTemp = new System.Data.DataTable();
-                    dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
+                    System.Data.DataTable dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
                     if (dtTemp == null)
                     {
                         return;
@@ -1353,7 +1284,7 @@ namespace FENNETIX
                                     bcode = "7278";
                                     if (!string.IsNullOrEmpty(accNo))
                                     {
-                                        brcode = accNo.ToString().Substring(1, 3);
+                                        brcode = accNo.Substring(1, 3);
                                     }
                                 }
                                 else
@@ -1381,7 +1312,7 @@ namespace FENNETIX
                                 string Paticulars = string.Empty;
                                 if (Convert.ToInt32(colPaticulars) == 0)
                                 {
-                                    Paticulars = Common.SelectSingleString("SELECT Remarks FROM Templates Where TemplID=" + Template + ";");
+                                    Paticulars = Common.SelectSingleString("SELECT Remarks FROM Templates Where TemplID=" + TemplID + ";");
                                 }
                                 else
                                 {
@@ -1424,7 +1355,7 @@ namespace FENNETIX
                         lblCount.Text = "";
                         return;
                     }
-                    InsertExcelFileToDB(maintable, ext, cboxTransType.Text.ToString().Replace("'", "&#39"), txtComments.Text.ToString().Replace("'", "&#39"));
+                    InsertExcelFileToDB(maintable, ext, cboxTransType.Text.Replace("'", "&#39"), txtComments.Text.Replace("'", "&#39"));
                 }
                 else
                 {
@@ -1463,22 +1394,21 @@ namespace FENNETIX
                 dt.Columns.Add("ID", typeof(string));
                 dt.Columns.Add("Amount", typeof(string));
 
-                string Template = Common.SelectSingleString("SELECT TemplID FROM Templates Where TemplName = '" + cboxTransType.Text.ToString().Replace("'", "&#39") + "'");
-                string selquery1 = "SELECT *  FROM TemplateData Where TemplID = " + Template + "";
-                System.Data.DataTable templtable = new System.Data.DataTable();
-                templtable = Common.SelectMultipleString(selquery1);
+                string TemplID = Common.SelectSingleString("SELECT TemplID FROM Templates Where TemplName = '" + cboxTransType.Text.Replace("'", "&#39") + "'");
+                string selquery1 = "SELECT *  FROM TemplateData Where TemplID = " + TemplID + "";
+                System.Data.DataTable templtable = Common.SelectMultipleString(selquery1);
                 string filepath = txtTextFilePath.Text;
                 string ext = Path.GetExtension(filepath);
                 if (templtable.Rows.Count > 0)
                 {
-                    string empidcol = txtNameStarttext.Text;
-                    string amtcol = txtNameEndtext.Text;
-                    string startamtcol = txtAmtStarttext.Text;
-                    string endamtcol = txtAmtEndtext.Text;
+                    string namestrlen = txtNameStarttext.Text;
+                    string nameendlen = txtNameEndtext.Text;
+                    string amtstrlen = txtAmtStarttext.Text;
+                    string amtendlen = txtAmtEndtext.Text;
                     System.Data.DataTable dtTemp = new System.Data.DataTable();
                     try
                     {
-                        dtTemp = ReadTemplTextFile(filepath, ext, empidcol, amtcol, startamtcol, endamtcol);
+                        dtTemp = ReadTemplTextFile(filepath, ext, namestrlen, nameendlen, amtstrlen, amtendlen);
                     }
                     catch (Exception ex)
                     {
@@ -1537,7 +1467,7 @@ namespace FENNETIX
                                             templdata.Rows[i]["Paticulars"].ToString());
                                 }
                             }
-                            InsertExcelFileToDB(maintable, ext, cboxTransType.Text.ToString().Replace("'", "&#39"), txtComments.Text.ToString().Replace("'", "&#39"));
+                            InsertExcelFileToDB(maintable, ext, cboxTransType.Text.Replace("'", "&#39"), txtComments.Text.Replace("'", "&#39"));
 
                         }
                         else
@@ -1598,10 +1528,9 @@ namespace FENNETIX
                 dt.Columns.Add("ID", typeof(string));
                 dt.Columns.Add("Amount", typeof(string));
 
-                string Template = Common.SelectSingleString("SELECT TemplID FROM Templates Where TemplName = '" + cboxTransType.Text.ToString().Replace("'", "&#39") + "'");
-                string selquery1 = "SELECT *  FROM TemplateData Where TemplID = " + Template + "";
-                System.Data.DataTable templtable = new System.Data.DataTable();
-                templtable = Common.SelectMultipleString(selquery1);
+                string TemplID = Common.SelectSingleString("SELECT TemplID FROM Templates Where TemplName = '" + cboxTransType.Text.Replace("'", "&#39") + "'");
+                string selquery1 = "SELECT *  FROM TemplateData Where TemplID = " + TemplID + "";
+                System.Data.DataTable templtable = Common.SelectMultipleString(selquery1);
                 string filepath = txtExcelFilePath.Text;
                 string ext = Path.GetExtension(filepath);
                 int sheetno = 1;
@@ -1620,8 +1549,7 @@ namespace FENNETIX
                         return;
                     }
                 }
-                System.Data.DataTable dtTemp = new System.Data.DataTable();
-                dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
+                System.Data.DataTable dtTemp = ReadExcel(filepath, ext, sheetno.ToString());
                 if (dtTemp == null)
                 {
                     return;
@@ -1705,7 +1633,7 @@ namespace FENNETIX
                                             templdata.Rows[i]["Paticulars"].ToString());
                                 }
                             }
-                            InsertExcelFileToDB(maintable, ext, cboxTransType.Text.ToString().Replace("'", "&#39"), txtComments.Text.ToString().Replace("'", "&#39"));
+                            InsertExcelFileToDB(maintable, ext, cboxTransType.Text.Replace("'", "&#39"), txtComments.Text.Replace("'", "&#39"));
 
                         }
                         else
@@ -1748,7 +1676,7 @@ namespace FENNETIX
         {
             //BulkCopy
             lblCount.ForeColor = Color.Teal;
-            lblCount.Text = "Finalizing..".ToString();
+            lblCount.Text = "Finalizing..";
 
             foreach (DataRow dr in table.Rows)
             {
@@ -1765,18 +1693,18 @@ namespace FENNETIX
             oleda.Update(table);
 
             lblCount.ForeColor = Color.GreenYellow;
-            lblCount.Text = "Completed".ToString();
+            lblCount.Text = "Completed";
         }
        
-        private void InsertExcelFileToDB(DataTable table, string extension, string Template, string @Comments)
+        private void InsertExcelFileToDB(DataTable table, string extension, string TemplName, string Comments)
         {
             try
             {
-                string constr = Settings.Default.Conn.ToString();
+                string constr = Settings.Default.Conn;
                 var oleconn = new OleDbConnection(constr);
                 oleconn.Open();
 
-                var templateId = Common.SelectSingleString("Select TemplID From Templates Where TemplName = '" + Template + "'");
+                var templateId = Common.SelectSingleString("Select TemplID From Templates Where TemplName = '" + TemplName + "'");
                 
                 if (table.Rows.Count > 0)
                 {
@@ -1799,8 +1727,7 @@ namespace FENNETIX
                     oletable.Columns.Add("Comments", typeof(string));
 
                     string selquery1 = "Select * From UploadFile ";
-                    System.Data.DataTable dt1 = new System.Data.DataTable();
-                    dt1 = Common.SelectMultipleString(selquery1);
+                    System.Data.DataTable dt1 = Common.SelectMultipleString(selquery1);
                     if (dt1.DefaultView.Count > 0)
                     {
                         DialogResult dret = MessageBox.Show(dt1.DefaultView.Count.ToString() + " Payments already made.....Do you want to clear all payments?", "FENNETIX [10350]", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
@@ -1840,10 +1767,10 @@ namespace FENNETIX
                                     }
                                     string bval = table.Rows[j]["BRCode"].ToString();
                                     bval = bval.PadLeft(3, '0');
-                                    var queryForBName = "Select BRName From Branches "
+                                    var queryForBRName = "Select BRName From Branches "
                                                       + " Where BRCode = '" + EscapeSqlValue(bval) + "'"
                                                       + " AND BCode IN('" + EscapeSqlValue(val.Trim()) + "')";
-                                    string brname = Common.SelectSingleString(queryForBName);
+                                    string brname = Common.SelectSingleString(queryForBRName);
                                     if (string.IsNullOrEmpty(brname))
                                     {
                                         lblCount.ForeColor = Color.Red;
@@ -1920,7 +1847,7 @@ namespace FENNETIX
                                         {
                                             AccessBulkCopy(oletable, constr);
                                             //proceed with errors and save errors
-                                            SaveUploadRecordErrorsToDB(templateId, Template, fileUplodErrSumary.UploadRecErrors);
+                                            SaveUploadRecordErrorsToDB(templateId, TemplName, fileUplodErrSumary.UploadRecErrors);
                                         }
                                         else
                                         {
@@ -1969,10 +1896,10 @@ namespace FENNETIX
                                     }
                                     string bval = table.Rows[j]["BRCode"].ToString();
                                     bval = bval.PadLeft(3, '0');
-                                    var queryForBName = "Select BRName From Branches "
+                                    var queryForBRName = "Select BRName From Branches "
                                                       + " Where BRCode = '" + EscapeSqlValue(bval) + "'"
                                                       + " AND BCode IN('" + EscapeSqlValue(val.Trim()) + "')";
-                                    string brname = Common.SelectSingleString(queryForBName);
+                                    string brname = Common.SelectSingleString(queryForBRName);
                                     if(string.IsNullOrEmpty(brname))
                                     {
                                         lblCount.ForeColor = Color.Red;
@@ -2052,7 +1979,7 @@ namespace FENNETIX
                                             Common.ExecuteStatement("DELETE FROM RecordUploadErrors");
                                             AccessBulkCopy(oletable, constr);
                                             //proceed with errors and save errors
-                                            SaveUploadRecordErrorsToDB(templateId, Template, fileUplodErrSumary.UploadRecErrors);
+                                            SaveUploadRecordErrorsToDB(templateId, TemplName, fileUplodErrSumary.UploadRecErrors);
                                         }
                                         else
                                         {
@@ -2190,7 +2117,7 @@ namespace FENNETIX
                                     {
                                         AccessBulkCopy(oletable, constr);
                                         //proceed with errors and save errors
-                                        SaveUploadRecordErrorsToDB(templateId, Template, fileUplodErrSumary.UploadRecErrors);
+                                        SaveUploadRecordErrorsToDB(templateId, TemplName, fileUplodErrSumary.UploadRecErrors);
                                     }
                                     else
                                     {
@@ -2231,26 +2158,24 @@ namespace FENNETIX
         {
             try
             {
-                string conn = fileName;
                 string connOleDB = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR={1};IMEX=1\"";
                 string connACE = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR={1};IMEX=1\"";
 
-                string extension = Path.GetExtension(conn.ToString()).ToLowerInvariant();
+                string extension = Path.GetExtension(fileName).ToLowerInvariant();
                 string hdr = "NO";
                 string constr = string.Empty;
 
                 switch (extension)
                 {
                     case ".xls": //Excel 97-03.
-                        constr = string.Format(connOleDB, conn, hdr);
+                        constr = string.Format(connOleDB, fileName, hdr);
                         break;
                     case ".xlsx": //Excel 07 or higher.
-                        constr = string.Format(connACE, conn, hdr);
+                        constr = string.Format(connACE, fileName, hdr);
                         break;
                 }
 
-                DataTable dtexcel = new DataTable();
-                string SN;
+                string sheetName;
                 using (OleDbConnection conexcel = new OleDbConnection(constr))
                 {
                     using (OleDbCommand cmd = new OleDbCommand())
@@ -2258,11 +2183,11 @@ namespace FENNETIX
                         cmd.Connection = conexcel;
                         conexcel.Open();
                         DataTable dtexceltableName = conexcel.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
-                        int strno = Convert.ToInt32(txtsheetno);
+                        int sheetNo = Convert.ToInt32(txtsheetno);
 
                         try
                         {
-                            SN = dtexceltableName.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[strno - 1]["TABLE_NAME"].ToString();
+                            sheetName = dtexceltableName.Select("TABLE_NAME LIKE '*$' OR TABLE_NAME LIKE '*$'''")[sheetNo - 1]["TABLE_NAME"].ToString();
                         }
                         catch (Exception e)
                         {
@@ -2272,14 +2197,14 @@ namespace FENNETIX
                         conexcel.Close();
                     }
                 }
-                dtexcel = new DataTable();
+                DataTable dtexcel = new DataTable();
                 using (OleDbConnection conexcel1 = new OleDbConnection(constr))
                 {
                     using (OleDbCommand cmd1 = new OleDbCommand())
                     {
                         using (OleDbDataAdapter oleda1 = new OleDbDataAdapter())
                         {
-                            cmd1.CommandText = "SELECT * From [" + SN + "]";
+                            cmd1.CommandText = "SELECT * From [" + sheetName + "]";
                             cmd1.Connection = conexcel1;
                             conexcel1.Open();
                             oleda1.SelectCommand = cmd1;
@@ -2371,10 +2296,9 @@ namespace FENNETIX
                         }
                         else
                         {
-                            string Template = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.Replace("'", "&#39") + "' ");
-                            string selquery = "Select * From TemplateData Where TemplID = " + Template + "  ";
-                            DataTable dt = new DataTable();
-                            dt = Common.SelectMultipleString(selquery);
+                            string TemplID = Common.SelectSingleString("Select TemplID From Templates Where TemplName= '" + cboxTransType.Text.Replace("'", "&#39") + "' ");
+                            string selquery = "Select * From TemplateData Where TemplID = " + TemplID + "  ";
+                            DataTable dt = Common.SelectMultipleString(selquery);
                             if (dt.Rows.Count > 0)
                             {
                                 rbbtnUploadTextFile.Enabled = true;
@@ -2552,7 +2476,7 @@ namespace FENNETIX
             if(string.IsNullOrWhiteSpace(inputStr)) return string.Empty;
             var nonAlphaNumerals = Regex.Replace(inputStr, @"[^a-zA-Z0-9]", " ");
             var spacesRemoved = Regex.Replace(nonAlphaNumerals, @"\s+", " ");
-            return spacesRemoved.Trim().Trim();
+            return spacesRemoved.Trim();
         }
 
         private static string EscapeSqlValue(string value)
@@ -2566,7 +2490,7 @@ namespace FENNETIX
 
         private void Test()
         {
-            string constr = Settings.Default.Conn.ToString();
+            string constr = Settings.Default.Conn;
 
             DataTable oletable = new DataTable();
             oletable.Columns.Add("ID");
